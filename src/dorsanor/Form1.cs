@@ -7,31 +7,31 @@ namespace dorsanor
 {
     public partial class Form1 : Form
     {
-        private Boat boat;
+        private Boat _Request;
 
-        private PrinterWrapperBridge[] bridges1;
+        private PrinterWrapperBridge[] @ref;
 
-        private PrinterWrapperBridge[] bridges2;
+        private PrinterWrapperBridge[] m_Repository;
 
-        private PrinterWrapperBridge[] bridges3;
+        private PrinterWrapperBridge[] value;
 
-        private PrinterWrapperBridge[] bridges4;
+        private PrinterWrapperBridge[] predicate;
 
-        private PrinterWrapperBridge[] bridges5;
+        private PrinterWrapperBridge[] _Dic;
 
-        private PrinterWrapperBridge[] bridges6;
+        private PrinterWrapperBridge[] m_Listener;
 
-        private PrinterWrapperBridge[] bridges7;
+        private PrinterWrapperBridge[] attribute;
 
-        private PrinterWrapperBridge[] bridges8;
+        private PrinterWrapperBridge[] m_Code;
 
-        private bool flag;
+        private bool _State;
 
-        private string currentText;
+        private string _Strategy;
 
-        private int counter;
+        private int m_Singleton;
 
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer _Context;
 
         private MenuStrip menuStrip1;
 
@@ -65,11 +65,11 @@ namespace dorsanor
 
         private GroupBox groupBox1;
 
-        private ComboBox unitsComboBox;
+        private ComboBox m_Definition;
 
-        private TextBox textBox1;
+        private TextBox _Page;
 
-        private TextBox textBox2;
+        private TextBox _Getter;
 
         private Button button1;
 
@@ -91,39 +91,39 @@ namespace dorsanor
 
         private Label label4;
 
-        private TextBox textBox3;
+        private TextBox _Helper;
 
         private Label label5;
 
         private Label label6;
 
-        private TextBox textBox4;
+        private TextBox _Error;
 
         private Label label7;
 
         private Label label8;
 
-        private TextBox textBox5;
+        private TextBox _Reponse;
 
         private Label label9;
 
         private Label label10;
 
-        private TextBox textBox6;
+        private TextBox m_WrapperDispatcher;
 
         private GroupBox groupBox3;
 
-        private TextBox textBox7;
+        private TextBox m_Test;
 
         private Label label11;
 
-        private TextBox textBox8;
+        private TextBox container;
 
         private Label label12;
 
         private Label label13;
 
-        private TextBox textBox9;
+        private TextBox iterator;
 
         private Label label14;
 
@@ -131,19 +131,19 @@ namespace dorsanor
 
         private Label label16;
 
-        private TextBox textBox10;
+        private TextBox m_Mapping;
 
         private Label label17;
 
         private Label label18;
 
-        private TextBox textBox11;
+        private TextBox _Pool;
 
         private Label label19;
 
         private Label label20;
 
-        private TextBox textBox12;
+        private TextBox _Account;
 
         private Label label21;
 
@@ -151,43 +151,43 @@ namespace dorsanor
 
         private Label label23;
 
-        private TextBox textBox13;
+        private TextBox m_QueueWrapper;
 
         private GroupBox groupBox4;
 
         private Label label24;
 
-        private TextBox textBox14;
+        private TextBox _Rules;
 
         private Label label25;
 
         private Label label26;
 
-        private TextBox textBox15;
+        private TextBox m_Producer;
 
         private Label label27;
 
         private Label label28;
 
-        private TextBox textBox16;
+        private TextBox m_Role;
 
         private Label label29;
 
         private Label label30;
 
-        private TextBox textBox17;
+        private TextBox map;
 
         private Label label31;
 
         private Label label32;
 
-        private TextBox textBox18;
+        private TextBox m_Queue;
 
         private Label label33;
 
         private Label label34;
 
-        private TextBox textBox19;
+        private TextBox @struct;
 
         private Label label35;
 
@@ -195,25 +195,25 @@ namespace dorsanor
 
         private Label label37;
 
-        private TextBox textBox20;
+        private TextBox worker;
 
         private TabPage tabPage4;
 
         private GroupBox groupBox5;
 
-        private TextBox textBox21;
+        private TextBox comparatorWrapper;
 
         private Label label38;
 
         private Label label39;
 
-        private TextBox textBox22;
+        private TextBox attr;
 
         private Label label40;
 
         private Label label41;
 
-        private TextBox textBox23;
+        private TextBox param;
 
         private Label label42;
 
@@ -221,23 +221,23 @@ namespace dorsanor
 
         private Label label44;
 
-        private TextBox textBox24;
+        private TextBox _BroadcasterWrapper;
 
         private GroupBox groupBox6;
 
-        private TextBox textBox25;
+        private TextBox m_PublisherWrapper;
 
         private Label label45;
 
         private Label label46;
 
-        private TextBox textBox26;
+        private TextBox m_MapperWrapper;
 
         private Label label47;
 
         private Label label48;
 
-        private TextBox textBox27;
+        private TextBox _ParamsWrapper;
 
         private Label label49;
 
@@ -245,41 +245,41 @@ namespace dorsanor
 
         private Label label51;
 
-        private TextBox textBox28;
+        private TextBox m_ConnectionWrapper;
 
         private GroupBox groupBox7;
 
-        private TextBox textBox29;
+        private TextBox _ProductWrapper;
 
         private Label label52;
 
         private Label label53;
 
-        private TextBox textBox30;
+        private TextBox _SchemaWrapper;
 
         private Label label54;
 
         private Label label55;
 
-        private TextBox textBox31;
+        private TextBox templateWrapper;
 
         private Label label56;
 
         private GroupBox groupBox8;
 
-        private TextBox textBox32;
+        private TextBox _DicWrapper;
 
         private Label label57;
 
         private Label label58;
 
-        private TextBox textBox33;
+        private TextBox repositoryWrapper;
 
         private Label label59;
 
         private Label label60;
 
-        private TextBox textBox34;
+        private TextBox m_MerchantWrapper;
 
         private Label label61;
 
@@ -287,7 +287,7 @@ namespace dorsanor
 
         private Label label63;
 
-        private TextBox textBox35;
+        private TextBox m_StateWrapper;
 
         private TabPage tabPage5;
 
@@ -295,17 +295,17 @@ namespace dorsanor
 
         private Label label64;
 
-        private TextBox textBox36;
+        private TextBox testsWrapper;
 
         private Label label65;
 
-        private TextBox textBox37;
+        private TextBox _ValWrapper;
 
         private Label label66;
 
         private Label label67;
 
-        private TextBox textBox38;
+        private TextBox _ItemWrapper;
 
         private Label label68;
 
@@ -313,9 +313,9 @@ namespace dorsanor
 
         private TabPage tabPage6;
 
-        private ComboBox comboBox1;
+        private ComboBox _TokenWrapper;
 
-        private DataGridView dataGridView1;
+        private DataGridView m_RuleWrapper;
 
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
 
@@ -353,15 +353,15 @@ namespace dorsanor
 
         private ComboBox comboBox2;
 
-        private Chart chart1;
+        private Chart m_HelperWrapper;
 
         private Label label70;
 
         private Label label71;
 
-        private SaveFileDialog saveFileDialog1;
+        private SaveFileDialog m_ReponseWrapper;
 
-        private OpenFileDialog openFileDialog1;
+        private OpenFileDialog recordWrapper;
 
         private ColorDialog colorDialog1;
 
@@ -373,7 +373,7 @@ namespace dorsanor
 
         private Label label72;
 
-        private TextBox textBox39;
+        private TextBox _FactoryWrapper;
 
         private GroupBox groupBox11;
 
@@ -383,33 +383,33 @@ namespace dorsanor
 
         private ComboBox comboBox3;
 
-        private TextBox textBox40;
+        private TextBox m_ServiceWrapper;
 
         private Label label75;
 
         private Label label76;
 
-        private TextBox textBox41;
+        private TextBox serializerWrapper;
 
         private Label label77;
 
         private Label label78;
 
-        private TextBox textBox42;
+        private TextBox configurationWrapper;
 
         private Button button2;
 
         private GroupBox groupBox12;
 
-        private ComboBox comboBox4;
+        private ComboBox m_IteratorWrapper;
 
-        private ComboBox comboBox5;
+        private ComboBox m_FieldWrapper;
 
-        private ComboBox comboBox6;
+        private ComboBox m_PrinterWrapper;
 
-        private TextBox textBox43;
+        private TextBox m_IdentifierWrapper;
 
-        private TextBox textBox44;
+        private TextBox _MockWrapper;
 
         private Label label79;
 
@@ -417,11 +417,11 @@ namespace dorsanor
 
         private Label label81;
 
-        private TextBox textBox45;
+        private TextBox _BridgeWrapper;
 
         private Label label82;
 
-        private TextBox textBox46;
+        private TextBox messageWrapper;
 
         private Label label83;
 
@@ -429,17 +429,17 @@ namespace dorsanor
 
         private Label label84;
 
-        private TextBox textBox47;
+        private TextBox _MapWrapper;
 
-        private TextBox textBox48;
+        private TextBox configWrapper;
 
         private Label label85;
 
         private Label label86;
 
-        private TextBox textBox49;
+        private TextBox _ImporterWrapper;
 
-        private TextBox textBox50;
+        private TextBox interpreterWrapper;
 
         private Label label87;
 
@@ -447,11 +447,11 @@ namespace dorsanor
 
         private Label label89;
 
-        private TextBox textBox51;
+        private TextBox m_ProxyWrapper;
 
         private Label label90;
 
-        private TextBox textBox52;
+        private TextBox _MethodDispatcher;
 
         private Label label91;
 
@@ -465,9 +465,9 @@ namespace dorsanor
 
         private Label label94;
 
-        private ComboBox comboBox9;
+        private ComboBox eventWrapper;
 
-        private TextBox textBox53;
+        private TextBox watcherWrapper;
 
         private Label label95;
 
@@ -477,31 +477,31 @@ namespace dorsanor
 
         private GroupBox groupBox14;
 
-        private TextBox textBox54;
+        private TextBox m_TaskDispatcher;
 
-        private TextBox textBox55;
+        private TextBox _InfoDispatcher;
 
         private Label label97;
 
         private Label label98;
 
-        private TextBox textBox56;
+        private TextBox _MapperDispatcher;
 
         private Label label99;
 
-        private TextBox textBox57;
+        private TextBox m_AuthenticationDispatcher;
 
         private Label label100;
 
-        private TextBox textBox58;
+        private TextBox m_DispatcherDispatcher;
 
         private Label label101;
 
-        private TextBox textBox59;
+        private TextBox m_Algo;
 
         private Label label102;
 
-        private TextBox textBox60;
+        private TextBox m_Filter;
 
         private Label label103;
 
@@ -517,7 +517,7 @@ namespace dorsanor
 
         private GroupBox groupBox15;
 
-        private CheckedListBox checkedListBox2;
+        private CheckedListBox _SchemaDispatcher;
 
         private Button button3;
 
@@ -531,7 +531,7 @@ namespace dorsanor
             {
                 return;
             }
-            if (unitsComboBox.Text == FieldWrapperBridge.CountWrapper(474))
+            if (m_Definition.Text == FieldWrapperBridge.CountWrapper(474))
             {
                 label71.Text = FieldWrapperBridge.CountWrapper(718);
                 label70.Text = FieldWrapperBridge.CountWrapper(732);
@@ -599,15 +599,15 @@ namespace dorsanor
 
         private void UpdateDefaultValues(object sender, EventArgs e)
         {
-            if (unitsComboBox.Text == FieldWrapperBridge.CountWrapper(474))
+            if (m_Definition.Text == FieldWrapperBridge.CountWrapper(474))
             {
-                textBox2.Text = FieldWrapperBridge.CountWrapper(830);
-                textBox1.Text = FieldWrapperBridge.CountWrapper(842);
+                _Getter.Text = FieldWrapperBridge.CountWrapper(830);
+                _Page.Text = FieldWrapperBridge.CountWrapper(842);
             }
             else
             {
-                textBox2.Text = FieldWrapperBridge.CountWrapper(862);
-                textBox1.Text = FieldWrapperBridge.CountWrapper(874);
+                _Getter.Text = FieldWrapperBridge.CountWrapper(862);
+                _Page.Text = FieldWrapperBridge.CountWrapper(874);
             }
         }
     }

@@ -1,4 +1,5 @@
 using IntelliLock.Bridges;
+using IntelliLock.Serialization;
 using dorsanor;
 using System;
 
@@ -6,11 +7,11 @@ namespace dorsanor
 {
     public class Propeller
     {
-        private string units;
-        private string name;
-        private int blades;
-        private double shaftDepth;
-        private double density;
+        public string units;
+        public string name;
+        public int blades;
+        public double shaftDepth;
+        public double density;
         private double[] ktCoefficients;
         private double[] ktAdvanceExponents;
         private double[] ktPitchExponents;
@@ -21,6 +22,156 @@ namespace dorsanor
         private double[] kqPitchExponents;
         private double[] kqAreaExponents;
         private double[] kqBladeExponents;
+
+        // B-series open-water polynomial (Oosterveld & van Oossanen, 1975): C, J, P/D, Ae/A0 and Z exponents
+        private static readonly double[,] KtTerms =
+        {
+            { 0.00880496, 0, 0, 0, 0 },
+            { -0.204554, 1, 0, 0, 0 },
+            { 0.166351, 0, 1, 0, 0 },
+            { 0.158114, 0, 2, 0, 0 },
+            { -0.147581, 2, 0, 1, 0 },
+            { -0.481497, 1, 1, 1, 0 },
+            { 0.415437, 0, 2, 1, 0 },
+            { 0.0144043, 0, 0, 0, 1 },
+            { -0.0530054, 2, 0, 0, 1 },
+            { 0.0143481, 0, 1, 0, 1 },
+            { 0.0606826, 1, 1, 0, 1 },
+            { -0.0125894, 0, 0, 1, 1 },
+            { 0.0109689, 1, 0, 1, 1 },
+            { -0.133698, 0, 3, 0, 0 },
+            { 0.00638407, 0, 6, 0, 0 },
+            { -0.00132718, 2, 6, 0, 0 },
+            { 0.168496, 3, 0, 1, 0 },
+            { -0.0507214, 0, 0, 2, 0 },
+            { 0.0854559, 2, 0, 2, 0 },
+            { -0.0504475, 3, 0, 2, 0 },
+            { 0.010465, 1, 6, 2, 0 },
+            { -0.00648272, 2, 6, 2, 0 },
+            { -0.00841728, 0, 3, 0, 1 },
+            { 0.0168424, 1, 3, 0, 1 },
+            { -0.00102296, 3, 3, 0, 1 },
+            { -0.0317791, 0, 3, 1, 1 },
+            { 0.018604, 1, 0, 2, 1 },
+            { -0.00410798, 0, 2, 2, 1 },
+            { -0.000606848, 0, 0, 0, 2 },
+            { -0.0049819, 1, 0, 0, 2 },
+            { 0.0025983, 2, 0, 0, 2 },
+            { -0.000560528, 3, 0, 0, 2 },
+            { -0.00163652, 1, 2, 0, 2 },
+            { -0.000328787, 1, 6, 0, 2 },
+            { 0.000116502, 2, 6, 0, 2 },
+            { 0.000690904, 0, 0, 1, 2 },
+            { 0.00421749, 0, 3, 1, 2 },
+            { 0.0000565229, 3, 6, 1, 2 },
+            { -0.00146564, 0, 3, 2, 2 }
+        };
+
+        // B-series open-water polynomial (Oosterveld & van Oossanen, 1975): C, J, P/D, Ae/A0 and Z exponents
+        private static readonly double[,] KqTerms =
+        {
+            { 0.00379368, 0, 0, 0, 0 },
+            { 0.00886523, 2, 0, 0, 0 },
+            { -0.032241, 1, 1, 0, 0 },
+            { 0.00344778, 0, 2, 0, 0 },
+            { -0.0408811, 0, 1, 1, 0 },
+            { -0.108009, 1, 1, 1, 0 },
+            { -0.0885381, 2, 1, 1, 0 },
+            { 0.188561, 0, 2, 1, 0 },
+            { -0.00370871, 1, 0, 0, 1 },
+            { 0.00513696, 0, 1, 0, 1 },
+            { 0.0209449, 1, 1, 0, 1 },
+            { 0.00474319, 2, 1, 0, 1 },
+            { -0.00723408, 2, 0, 1, 1 },
+            { 0.00438388, 1, 1, 1, 1 },
+            { -0.0269403, 0, 2, 1, 1 },
+            { 0.0558082, 3, 0, 1, 0 },
+            { 0.0161886, 0, 3, 1, 0 },
+            { 0.00318086, 1, 3, 1, 0 },
+            { 0.015896, 0, 0, 2, 0 },
+            { 0.0471729, 1, 0, 2, 0 },
+            { 0.0196283, 3, 0, 2, 0 },
+            { -0.0502782, 0, 1, 2, 0 },
+            { -0.030055, 3, 1, 2, 0 },
+            { 0.0417122, 2, 2, 2, 0 },
+            { -0.0397722, 0, 3, 2, 0 },
+            { -0.00350024, 0, 6, 2, 0 },
+            { -0.0106854, 3, 0, 0, 1 },
+            { 0.00110903, 3, 3, 0, 1 },
+            { -0.000313912, 0, 6, 0, 1 },
+            { 0.0035985, 3, 0, 1, 1 },
+            { -0.00142121, 0, 6, 1, 1 },
+            { -0.00383637, 1, 0, 2, 1 },
+            { 0.0126803, 0, 2, 2, 1 },
+            { -0.00318278, 2, 3, 2, 1 },
+            { 0.00334268, 0, 6, 2, 1 },
+            { -0.00183491, 1, 1, 0, 2 },
+            { 0.000112451, 3, 2, 0, 2 },
+            { -0.0000297228, 3, 6, 0, 2 },
+            { 0.000269551, 1, 0, 1, 2 },
+            { 0.00083265, 2, 0, 1, 2 },
+            { 0.00155334, 0, 2, 1, 2 },
+            { 0.000302683, 0, 6, 1, 2 },
+            { -0.0001843, 0, 0, 2, 2 },
+            { -0.000425399, 0, 3, 2, 2 },
+            { 0.0000869243, 3, 3, 2, 2 },
+            { -0.0004659, 0, 6, 2, 2 },
+            { 0.0000554194, 1, 6, 2, 2 }
+        };
+
+        public Propeller()
+        {
+            PredicateIndexerSerializer.SLV0fFIsptsZtjvFft17();
+
+            units = FieldWrapperBridge.CountWrapper(474);
+            name = "";
+            blades = 3;
+            shaftDepth = 0.0;
+            density = 0.0;
+            SetTerms();
+        }
+
+        /// <summary> density and shaft depth are kept in slug/ft^3 and ft, the units the methods work in </summary>
+        public Propeller(string units, double density, string name, int blades, double shaftDepth)
+        {
+            PredicateIndexerSerializer.SLV0fFIsptsZtjvFft17();
+
+            this.units = units;
+            this.name = name;
+            this.blades = blades;
+            this.density = density;
+            this.shaftDepth = shaftDepth;
+
+            if (units == FieldWrapperBridge.CountWrapper(474))
+            {
+                this.density = density * 0.00194032; // kg/m^3 to slug/ft^3
+                this.shaftDepth = shaftDepth * 3.28084; // m to ft
+            }
+
+            SetTerms();
+        }
+
+        private void SetTerms()
+        {
+            ktCoefficients = Column(KtTerms, 0);
+            ktAdvanceExponents = Column(KtTerms, 1);
+            ktPitchExponents = Column(KtTerms, 2);
+            ktAreaExponents = Column(KtTerms, 3);
+            ktBladeExponents = Column(KtTerms, 4);
+            kqCoefficients = Column(KqTerms, 0);
+            kqAdvanceExponents = Column(KqTerms, 1);
+            kqPitchExponents = Column(KqTerms, 2);
+            kqAreaExponents = Column(KqTerms, 3);
+            kqBladeExponents = Column(KqTerms, 4);
+        }
+
+        private static double[] Column(double[,] terms, int column)
+        {
+            double[] values = new double[terms.GetLength(0)];
+            for (int i = 0; i < values.Length; i++)
+                values[i] = terms[i, column];
+            return values;
+        }
 
         public double kt(double j, double pd, double dar)
         {
@@ -81,6 +232,8 @@ namespace dorsanor
             {
                 double pitchRatio = pitch / diameter;
                 double advance = j(boat, gear_ratio, rpm, speed, diameter);
+                if (units == FieldWrapperBridge.CountWrapper(474))
+                    diameter *= 3.28; //converted to [ft]
                 double ktValue = kt(advance, pitchRatio, dar);
                 double revs = rpm / (gear_ratio * 60);
 
@@ -102,6 +255,8 @@ namespace dorsanor
             {
                 double pitchRatio = pitch / diameter;
                 double advance = j(boat, gear_ratio, rpm, speed, diameter);
+                if (units == FieldWrapperBridge.CountWrapper(474))
+                    diameter *= 3.28; //converted to [ft]
                 double kqValue = kq(advance, pitchRatio, dar);
                 double revs = rpm / (gear_ratio * 60);
 

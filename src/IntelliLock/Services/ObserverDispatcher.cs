@@ -28,6 +28,11 @@ namespace IntelliLock.Services
         private double correlationAllowance;
         private double draft;
 
+        public ObserverDispatcher(dorsanor.Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
+        {
+            throw new NotImplementedException(); // SKELETON
+        }
+
         // hull resistance and power estimate
         public PrinterWrapperBridge InitComparator(double speed)
         {

@@ -26,20 +26,6 @@ namespace IntelliLock.Specifications
 {
     internal partial class BroadcasterBroadcasterSpec : LicenseProvider
     {
-        /// <summary>
-        /// Layout of the native buffer read by FindIndexer: a uint byte count followed by a fixed
-        /// 256-byte array. Pack = 1 removes padding, so the count sits at offset 0 and the bytes
-        /// start at offset 4.
-        /// </summary>
-        [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Ansi)]
-		private struct ContainerMethod
-		{
-			public uint bridgeMethod;
-
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
-			public byte[] _BaseMethod;
-		}
-
 		private uint m_WorkerIndexer = 1u;
 
         /// <summary>

@@ -20,6 +20,11 @@ namespace dorsanor.Consumers
         private Strut _strut;
         private Trimtab _trimTab;
 
+        public FacadeAuthenticationConsumer(Boat boat, double waterDensity, double viscosity, double correlationAllowance, double correctionFactor, double airDragCoefficient, double marginPercent, double propulsiveEfficiency, bool applyCorrection)
+        {
+            throw new NotImplementedException(); // SKELETON
+        }
+
         public IntelliLock.Bridges.PrinterWrapperBridge AddComparator(double speed)
         {
             double speedFps = 1.68781 * speed;

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace IntelliLock.Specifications
+{
+    // SKELETON
+    internal class WrapperBroadcasterSpec : Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace dorsanor.Dictionaries;
+
+/// <summary>A licence value that the runtime only stores and hands back.</summary>
+internal enum ConsumerNumber
+{
+}

@@ -1,0 +1,10 @@
+namespace dorsanor
+{
+    // SKELETON
+    public partial class Form1
+    {
+        private void CalcComparator()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace dorsanor
+{
+    // SKELETON
+    public class SplashScreen : Form
+    {
+    }
+}
