@@ -30,7 +30,29 @@ namespace IntelliLock.Services
 
         public ObserverDispatcher(dorsanor.Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
         {
-            throw new NotImplementedException(); // SKELETON
+            dorsanor.UsCustomary us = new dorsanor.UsCustomary(boat.units);
+
+            this.boat = boat;
+            this.waterDensity = waterDensity * us.density;
+            this.kinematicViscosity = kinematicViscosity * us.area;
+            this.correlationAllowance = correlationAllowance;
+            this.airDragCoefficient = airDragCoefficient;
+            this.resistanceMargin = resistanceMargin;
+            this.propulsiveEfficiency = propulsiveEfficiency;
+            gravity = 32.174;
+            length = boat.lwl * us.length;
+            beam = boat.bwl * us.length;
+            draft = boat.draught * us.length;
+            displacement = boat.disp * us.force;
+            volume = displacement / (this.waterDensity * gravity);
+            windageArea = boat.cross_area * us.area;
+            entranceHalfAngle = boat.ie;
+            transomArea = boat.at * us.area;
+            sectionArea = boat.ax * us.area;
+            rudder = boat.rudders;
+            shaft = boat.shafts;
+            strut = boat.struts;
+            trimtab = boat.trim_tabs;
         }
 
         // hull resistance and power estimate

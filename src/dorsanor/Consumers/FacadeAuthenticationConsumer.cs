@@ -22,7 +22,34 @@ namespace dorsanor.Consumers
 
         public FacadeAuthenticationConsumer(Boat boat, double waterDensity, double viscosity, double correlationAllowance, double correctionFactor, double airDragCoefficient, double marginPercent, double propulsiveEfficiency, bool applyCorrection)
         {
-            throw new NotImplementedException(); // SKELETON
+            UsCustomary us = new UsCustomary(boat.units);
+
+            _boat = boat;
+            _waterDensity = waterDensity * us.density;
+            _viscosity = viscosity * us.area;
+            _correlationAllowance = correlationAllowance;
+            _correctionFactor = correctionFactor;
+            _airDragCoefficient = airDragCoefficient;
+            _marginPercent = marginPercent;
+            _propulsiveEfficiency = propulsiveEfficiency;
+            _applyCorrection = applyCorrection;
+            _gravity = 32.174;
+            _length = boat.lwl * us.length;
+            _beam = boat.bc * us.length;
+            _deadrise = boat.beta;
+            _displacement = boat.disp * us.force;
+            _volume = _displacement / (_waterDensity * _gravity);
+            _lcg = boat.lcg * us.length;
+            _vcg = boat.vcg * us.length;
+            _shaftAngle = boat.thrust_angle;
+            _propellerLongitudinal = boat.lce * us.length;
+            _propellerVertical = boat.vce * us.length;
+            _frontalArea = boat.cross_area * us.area;
+            _airDragHeight = boat.vcp * us.length;
+            _rudder = boat.rudders;
+            _shaft = boat.shafts;
+            _strut = boat.struts;
+            _trimTab = boat.trim_tabs;
         }
 
         public IntelliLock.Bridges.PrinterWrapperBridge AddComparator(double speed)
