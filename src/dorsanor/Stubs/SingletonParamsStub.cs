@@ -2,6 +2,8 @@ namespace dorsanor.Stubs;
 
 using IntelliLock.Common;
 
+/// The licence runtime's public face: the licence information it holds, and the
+/// event it raises when a check has ended.
 internal static class SingletonParamsStub
 {
     internal delegate void StructAuthenticationInstance();
@@ -10,7 +12,9 @@ internal static class SingletonParamsStub
 
     internal static bool registryParams;
 
-    internal static OrderParams ListParams() => throw new System.NotImplementedException();
+    private static OrderParams m_Params;
 
-    internal static void InterruptParams() => throw new System.NotImplementedException();
+    internal static OrderParams ListParams() => m_Params ??= new OrderParams();
+
+    internal static void InterruptParams() => CompareParams?.Invoke();
 }
