@@ -51,6 +51,22 @@ namespace dorsanor
             this.shaft_power = shaft_power;
             this.comments = comments;
         }
+
+        // the row of a method that gives the bare hull resistance alone (in lbf, speed in ft/s): margin, air drag and powers added, appendages not computed
+        internal static resResult Hull(double bare_hull_res, double hull_friction_res, double windageArea, double airDragCoefficient, double marginPercent, double velocity, double propulsiveEfficiency, double trim, double lambda_ratio, string comments)
+        {
+            double air = 0.5 * 0.0023769 * velocity * velocity * windageArea * airDragCoefficient; // air density at sea level in slugs per cubic ft
+            double margin = bare_hull_res * marginPercent / 100;
+            double total = bare_hull_res + margin + air;
+            double effective = total * velocity / 550;
+            return new resResult(hull_friction_res, bare_hull_res, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, air, margin, total, trim, double.NaN, double.NaN, lambda_ratio, double.NaN, double.NaN, effective, effective / (propulsiveEfficiency / 100), comments);
+        }
+
+        // the row of a method whose inputs are out of its range
+        internal static resResult Failed(string comments)
+        {
+            return new resResult(double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, comments);
+        }
     }
 
 }

@@ -150,7 +150,7 @@ namespace dorsanor.Consumers
             double zeroDeadriseLift = SolveZeroDeadriseLift(liftCoefficient);
             double lambda = SolveLambda(trim, speedCoefficient, zeroDeadriseLift);
 
-            double sprayAngle = (180.0 / Math.PI) * Math.Atan(Math.PI * Math.Atan(0.017453292519943295 * trim) / (2.0 * Math.Tan(0.017453292519943295 * _deadrise)));
+            double sprayAngle = (180.0 / Math.PI) * Math.Atan(Math.PI * Math.Tan(0.017453292519943295 * trim) / (2.0 * Math.Tan(0.017453292519943295 * _deadrise)));
             double doubleSprayAngle = 2.0 * sprayAngle;
             double sprayLambda = Math.Cos(0.017453292519943295 * doubleSprayAngle) / (4.0 * Math.Sin(0.017453292519943295 * (2.0 * sprayAngle)) * Math.Cos(0.017453292519943295 * _deadrise));
             lambda += sprayLambda;
