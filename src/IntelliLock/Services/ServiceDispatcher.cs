@@ -1,15 +1,17 @@
 using IntelliLock.Bridges;
 using System;
+using System.Diagnostics;
 
 namespace IntelliLock.Services
 {
     // Planing hull, short form of D. Savitsky, "Hydrodynamic design of planing hulls", Marine Technology 1(1), 1964: all forces
     // through the centre of gravity, so the centre of pressure lies at lcg; trim and mean wetted length from the lift and the
     // centre-of-pressure equations, resistance = displacement x tan(trim) + friction / cos(trim). A hull that is not prismatic has
-    // no one beam for these equations: the maximum chine beam bc and the mean chine beam ap / chine_length are the two that
-    // D.L. Blount and D.L. Fox compare ("Small-craft power prediction", Marine Technology 13(1), 1976). The upper estimate is the
-    // larger resistance of the two, the lower one the smaller. Savitsky's ranges: 0.6 <= Cv <= 13, lambda < 4, trim 2 to 15 degrees,
-    // planing (Froude number on volume from 1), and the wetted length within the chine length.
+    // no one beam for these equations; the estimates take the two in use: the maximum chine beam bc (D.L. Blount and D.L. Fox,
+    // "Small-craft power prediction", Marine Technology 13(1), 1976) and the mean chine beam ap / chine_length (E.P. Clement and
+    // D.L. Blount, "Resistance tests of a systematic series of planing hull forms", SNAME Transactions 71, 1963). The upper estimate
+    // is the larger resistance of the two, the lower one the smaller. Savitsky's ranges: 0.6 <= Cv <= 13, lambda < 4, trim 2 to 15
+    // degrees, planing (Froude number on volume from 1), and the wetted length within the chine length.
     internal class ServiceDispatcher
     {
         private double gravity;
@@ -80,14 +82,14 @@ namespace IntelliLock.Services
             double radian = Math.PI / 180;
             double speedCoefficient = velocity / Math.Sqrt(gravity * beam);
             double liftCoefficient = displacement / (0.5 * waterDensity * Math.Pow(velocity, 2) * Math.Pow(beam, 2));
-            double zeroDeadriseLift = MathNet.Numerics.RootFinding.Brent.FindRoot(c => c - 0.0065 * deadrise * Math.Pow(c, 0.6) - liftCoefficient, liftCoefficient, liftCoefficient + 1, 1E-8, 1000);
-
-            // mean wetted length (in beams) that puts the centre of pressure at lcg
-            double lambda;
-            if (!MathNet.Numerics.RootFinding.Brent.TryFindRoot(l => l * beam * (0.75 - 1 / (5.21 * Math.Pow(speedCoefficient / l, 2) + 2.39)) - lcg, 0.01, 4, 1E-8, 1000, out lambda))
+            double zeroDeadriseLift = double.NaN;
+            double lambda = double.NaN; // mean wetted length in beams, the centre of pressure at lcg
+            try
             {
-                lambda = double.NaN;
+                zeroDeadriseLift = MathNet.Numerics.RootFinding.Brent.FindRoot(c => c - 0.0065 * deadrise * Math.Pow(c, 0.6) - liftCoefficient, liftCoefficient, liftCoefficient + 1, 1E-8, 1000);
+                lambda = MathNet.Numerics.RootFinding.Brent.FindRoot(l => l * beam * (0.75 - 1 / (5.21 * Math.Pow(speedCoefficient / l, 2) + 2.39)) - lcg, 0.01, 4, 1E-8, 1000);
             }
+            catch (Exception ex) { Debug.WriteLine(ex); }
 
             double trim = Math.Pow(zeroDeadriseLift / (0.012 * Math.Sqrt(lambda) + 0.0055 * Math.Pow(lambda, 2.5) / Math.Pow(speedCoefficient, 2)), 1 / 1.1); // degrees
 
