@@ -66,7 +66,7 @@ namespace dorsanor
                 resistance = estimate.EnableComparator(speed).poolDispatcher / boat.engine.num_of_engines;
             }
 
-            double residual = Math.Abs(thrust - resistance);
+            double residual = thrust - resistance;
             return residual;
         }
 

@@ -27,5 +27,23 @@ namespace dorsanor.Tests
             var si = new Boat { units = Si, propeller = new Propeller(Si, 1025.9, "", 3, 0.6) };
             Assert.Equal(1328.42 * 0.004448, si.propeller.thrust(si, 1.0, 1200, 20, 0.6098, 0.6098, 0.5), 2);
         }
+    
+        [Fact]
+        public void PropSolverFindsTheSpeedWhereThrustMeetsResistance()
+        {
+            var boat = new Boat { units = Us, lwl = 18, disp = 3000, propeller = new Propeller(Us, 1.9905, "", 3, 1.0),
+                engine = new Engine(Us, 1, "", 5000, 700, 200, 0) };
+            var solver = new propSolver(boat, 1.9905, 1.2791E-05);
+            solver.solve(1.0, 1.2, 0.5, 2.0);
+            Assert.Null(solver.error);
+            double thrust = boat.propeller.thrust(boat, 2.0, 5000, solver.speed, 1.0, 1.2, 0.5);
+            double resistance = new IntelliLock.Services.ParamService(boat, 1.9905, 1.2791E-05, 0.8, 0, 55, 170).EnableComparator(solver.speed).poolDispatcher;
+            Assert.InRange(solver.speed, 10, 100);
+            Assert.Equal(resistance, thrust, 0);
+
+            // a propeller too small to push the boat at any speed of the range: no root, the error is kept
+            solver.solve(0.1, 0.12, 0.5, 2.0);
+            Assert.NotNull(solver.error);
+        }
     }
 }
