@@ -8,5 +8,7 @@ internal enum ExceptionBroadcasterDic
     REG_HW_ID_MISMATCH,
     REG_INVALID_KEY_HEADER,
     ServerDenied,
-    ServerError
+    ServerError,
+    /// <summary>The licence was accepted (last, so that no status before a check reads as accepted).</summary>
+    Valid
 }
