@@ -589,6 +589,7 @@ namespace dorsanor
                     row._ResolverDispatcher.ToString(),
                     row.reponseDispatcher.ToString(),
                     row._RecordDispatcher.ToString(),
+                    row.classDispatcher,
                 };
 
                 stringBuilder.AppendLine(string.Join(separator, cells));

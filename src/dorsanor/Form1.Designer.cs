@@ -1,10 +1,283 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using IntelliLock.Bridges;
+using dorsanor.Stubs;
+
 namespace dorsanor
 {
-    // SKELETON
     public partial class Form1
     {
+        private static readonly int[] MethodIds = { 892, 912, 960, 1000, 1022, 1044, 1068, 1084 };
+
+        public Form1()
+        {
+            InitializeComponent();
+
+            m_Singleton = SingletonParamsStub.ListParams().ExpirationDays;
+            if (SingletonParamsStub.ListParams().CreateMethod())
+                this.Text = FieldWrapperBridge.CountWrapper(2836) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+            else
+                this.Text = FieldWrapperBridge.CountWrapper(2884);
+
+            m_Definition.SelectedIndex = 0;
+        }
+
+        ///<summary>  METHOD: Plots the chosen quantity of the methods checked on the chart page against speed </summary>
         private void CalcComparator()
         {
+            m_HelperWrapper.Series.Clear();
+            bool force = comboBox2.Text == FieldWrapperBridge.CountWrapper(2012);
+            m_HelperWrapper.ChartAreas[0].AxisX.Title = FieldWrapperBridge.CountWrapper(3094);
+            m_HelperWrapper.ChartAreas[0].AxisY.Title = comboBox2.Text + " " + (force ? label71.Text : label70.Text);
+
+            PrinterWrapperBridge[][] results = { @ref, m_Repository, value, predicate, _Dic, m_Listener, attribute, m_Code };
+            for (int m = 0; m < MethodIds.Length; m++)
+            {
+                if (results[m] == null || !checkedListBox1.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(MethodIds[m])))
+                    continue;
+
+                Series series = m_HelperWrapper.Series.Add(FieldWrapperBridge.CountWrapper(MethodIds[m]));
+                series.ChartType = SeriesChartType.Line;
+                foreach (PrinterWrapperBridge row in results[m])
+                {
+                    if (row == null)
+                        continue;
+                    double y = force ? row.poolDispatcher
+                        : comboBox2.Text == FieldWrapperBridge.CountWrapper(2048) ? row.testDispatcher
+                        : comboBox2.Text == FieldWrapperBridge.CountWrapper(2082) ? row.configurationDispatcher
+                        : row._ResolverDispatcher;
+                    if (!double.IsNaN(y) && !double.IsInfinity(y))
+                        series.Points.AddXY(row.objectDispatcher, y);
+                }
+            }
+            m_HelperWrapper.Invalidate();
+        }
+
+        private void InitializeComponent()
+        {
+            _Context = new System.ComponentModel.Container();
+            SuspendLayout();
+
+            menuStrip1 = new MenuStrip();
+            toolStripMenuItem1 = new ToolStripMenuItem("&File");
+            toolStripMenuItem2 = new ToolStripMenuItem("&New", null, OrderComparator);
+            toolStripMenuItem3 = new ToolStripMenuItem("&Open...", null, CallComparator);
+            toolStripMenuItem4 = new ToolStripMenuItem("&Save", null, CountComparator);
+            toolStripMenuItem5 = new ToolStripMenuItem("Save &As...", null, InvokeComparator);
+            toolStripSeparator1 = new ToolStripSeparator();
+            toolStripMenuItem6 = new ToolStripMenuItem("&Export results...", null, LoginComparator);
+            toolStripMenuItem7 = new ToolStripMenuItem("Save &chart image...", null, TestComparator);
+            toolStripSeparator2 = new ToolStripSeparator();
+            toolStripMenuItem8 = new ToolStripMenuItem("E&xit", null, QueryComparator);
+            toolStripMenuItem9 = new ToolStripMenuItem("&Help");
+            toolStripMenuItem10 = new ToolStripMenuItem("&Info", null, ConcatComparator);
+            toolStripMenuItem11 = new ToolStripMenuItem("&Help", null, SearchComparator);
+            toolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItem2, toolStripMenuItem3, toolStripMenuItem4, toolStripMenuItem5, toolStripSeparator1, toolStripMenuItem6, toolStripMenuItem7, toolStripSeparator2, toolStripMenuItem8 });
+            toolStripMenuItem9.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItem10, toolStripMenuItem11 });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { toolStripMenuItem1, toolStripMenuItem9 });
+
+            tabControl1 = new TabControl { Dock = DockStyle.Fill };
+            tabPage1 = Page(tabControl1, "Boat");
+            tabPage2 = Page(tabControl1, "Settings and results");
+            tabControl2 = new TabControl { Dock = DockStyle.Fill };
+            tabPage1.Controls.Add(tabControl2);
+            tabPage3 = Page(tabControl2, "Hull");
+            tabPage4 = Page(tabControl2, "Appendages");
+            tabPage5 = Page(tabControl2, "Air drag");
+            tabPage8 = Page(tabControl2, "Propulsion");
+            tabPage9 = Page(tabControl2, "Calculation");
+
+            // settings: units, density, viscosity
+            groupBox1 = Group(tabPage2, "Settings", 8, 8, 3);
+            m_Definition = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            m_Definition.Items.AddRange(new object[] { FieldWrapperBridge.CountWrapper(474), FieldWrapperBridge.CountWrapper(11556) });
+            m_Definition.SelectedIndexChanged += UpdateUnitLabels;
+            m_Definition.SelectedIndexChanged += UpdateDefaultValues;
+            Row(groupBox1, 0, "units", m_Definition);
+            Row(groupBox1, 1, "density", _Page = new TextBox());
+            Row(groupBox1, 2, "viscosity", _Getter = new TextBox());
+
+            // hull
+            groupBox2 = Group(tabPage3, "Thrust line", 8, 8, 4);
+            Row(groupBox2, 0, "lce", _Helper = new TextBox(), label4 = new Label());
+            Row(groupBox2, 1, "vce", _Error = new TextBox(), label6 = new Label());
+            Row(groupBox2, 2, "thrust_angle", _Reponse = new TextBox());
+            Row(groupBox2, 3, "drive_loss", m_WrapperDispatcher = new TextBox());
+            groupBox3 = Group(tabPage3, "Planing hull", 8, 140, 7);
+            Row(groupBox3, 0, "beta", m_Test = new TextBox());
+            Row(groupBox3, 1, "bc", container = new TextBox(), label13 = new Label());
+            Row(groupBox3, 2, "chine_length", iterator = new TextBox(), label15 = new Label());
+            Row(groupBox3, 3, "ap", m_Mapping = new TextBox(), label16 = new Label());
+            Row(groupBox3, 4, "lcg", _Pool = new TextBox(), label18 = new Label());
+            Row(groupBox3, 5, "vcg", _Account = new TextBox(), label20 = new Label());
+            Row(groupBox3, 6, "shaftDepth", m_QueueWrapper = new TextBox(), label22 = new Label());
+            groupBox4 = Group(tabPage3, "Main dimensions", 310, 8, 7);
+            Row(groupBox4, 0, "ie", _Rules = new TextBox());
+            Row(groupBox4, 1, "lwl", m_Producer = new TextBox(), label27 = new Label());
+            Row(groupBox4, 2, "at", m_Role = new TextBox(), label28 = new Label());
+            Row(groupBox4, 3, "bwl", map = new TextBox(), label31 = new Label());
+            Row(groupBox4, 4, "ax", m_Queue = new TextBox(), label32 = new Label());
+            Row(groupBox4, 5, "disp", @struct = new TextBox(), label34 = new Label());
+            Row(groupBox4, 6, "draught", worker = new TextBox(), label36 = new Label());
+
+            // appendages
+            groupBox8 = Group(tabPage4, "rudders", 8, 8, 4);
+            Row(groupBox8, 0, "num", _DicWrapper = new TextBox());
+            Row(groupBox8, 1, "chord", repositoryWrapper = new TextBox(), label58 = new Label());
+            Row(groupBox8, 2, "thickness", m_MerchantWrapper = new TextBox(), label60 = new Label());
+            Row(groupBox8, 3, "area", m_StateWrapper = new TextBox(), label61 = new Label());
+            groupBox7 = Group(tabPage4, "shafts", 310, 8, 3);
+            Row(groupBox7, 0, "num", _ProductWrapper = new TextBox());
+            Row(groupBox7, 1, "diameter", _SchemaWrapper = new TextBox(), label53 = new Label());
+            Row(groupBox7, 2, "length", templateWrapper = new TextBox(), label55 = new Label());
+            groupBox6 = Group(tabPage4, "struts", 8, 150, 4);
+            Row(groupBox6, 0, "num", m_PublisherWrapper = new TextBox());
+            Row(groupBox6, 1, "chord", m_MapperWrapper = new TextBox(), label46 = new Label());
+            Row(groupBox6, 2, "thickness", _ParamsWrapper = new TextBox(), label48 = new Label());
+            Row(groupBox6, 3, "area", m_ConnectionWrapper = new TextBox(), label49 = new Label());
+            groupBox5 = Group(tabPage4, "trim_tabs", 310, 150, 4);
+            Row(groupBox5, 0, "num", comparatorWrapper = new TextBox());
+            Row(groupBox5, 1, "chord", attr = new TextBox(), label39 = new Label());
+            Row(groupBox5, 2, "span", param = new TextBox(), label41 = new Label());
+            Row(groupBox5, 3, "deflection", _BroadcasterWrapper = new TextBox());
+
+            // air drag
+            groupBox9 = Group(tabPage5, "Air drag", 8, 8, 3);
+            Row(groupBox9, 0, "cross_area", testsWrapper = new TextBox(), label64 = new Label());
+            Row(groupBox9, 1, "airDragCoefficient", _ValWrapper = new TextBox());
+            Row(groupBox9, 2, "vcp", _ItemWrapper = new TextBox(), label67 = new Label());
+
+            // propulsion: the propeller variables are typed in when their combo holds CountWrapper(1876)
+            groupBox11 = Group(tabPage8, "Propulsion factors", 8, 8, 4);
+            Row(groupBox11, 0, "wake_fraction", m_ServiceWrapper = new TextBox());
+            Row(groupBox11, 1, "thrust_deduction", serializerWrapper = new TextBox());
+            Row(groupBox11, 2, "relative_rotative", configurationWrapper = new TextBox());
+            button2 = Add(groupBox11, new Button { Text = "Thrust" }, 150, 98, 80, 24);
+            button2.Click += ListComparator;
+            groupBox10 = Group(tabPage8, "Thrust", 8, 150, 3);
+            _FactoryWrapper = Add(groupBox10, new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 8, 20, 270, 70);
+            groupBox12 = Group(tabPage8, "propeller", 310, 8, 4);
+            Row(groupBox12, 0, "diameter", m_IdentifierWrapper = new TextBox(), m_IteratorWrapper = PropellerCombo());
+            Row(groupBox12, 1, "pitch", _MockWrapper = new TextBox(), m_FieldWrapper = PropellerCombo());
+            Row(groupBox12, 2, "dar", _BridgeWrapper = new TextBox(), m_PrinterWrapper = PropellerCombo());
+            Row(groupBox12, 3, "blades", messageWrapper = new TextBox());
+            groupBox13 = Group(tabPage8, "engine", 310, 150, 7);
+            Row(groupBox13, 0, "num_of_engines", _MapWrapper = new TextBox());
+            Row(groupBox13, 1, "name", configWrapper = new TextBox());
+            Row(groupBox13, 2, "maxRpm", _ImporterWrapper = new TextBox());
+            Row(groupBox13, 3, "power", interpreterWrapper = new TextBox());
+            Row(groupBox13, 4, "torque", m_ProxyWrapper = new TextBox());
+            Row(groupBox13, 5, "gratio", watcherWrapper = new TextBox(), eventWrapper = PropellerCombo());
+            Row(groupBox13, 6, "propulsiveEfficiency", _MethodDispatcher = new TextBox());
+
+            // calculation: speeds, settings and methods
+            groupBox14 = Group(tabPage9, "Calculation", 8, 8, 8);
+            Row(groupBox14, 0, "count", m_TaskDispatcher = new TextBox());
+            Row(groupBox14, 1, "first", _InfoDispatcher = new TextBox());
+            Row(groupBox14, 2, "last", _MapperDispatcher = new TextBox());
+            Row(groupBox14, 3, "marginPercent", m_AuthenticationDispatcher = new TextBox());
+            Row(groupBox14, 4, "correlationAllowance", m_DispatcherDispatcher = new TextBox());
+            Row(groupBox14, 5, "correctionFactor", m_Algo = new TextBox());
+            Row(groupBox14, 6, "filterValue", m_Filter = new TextBox());
+            groupBox15 = Group(tabPage9, "Methods", 310, 8, 8);
+            _SchemaDispatcher = Add(groupBox15, MethodList(), 8, 20, 270, 150);
+            _SchemaDispatcher.SelectedIndexChanged += InstantiateComparator;
+            button3 = Add(groupBox15, new Button { Text = "Calculate" }, 8, 180, 100, 24);
+            button3.Click += PatchComparator;
+            button4 = Add(groupBox15, new Button { Text = "Export..." }, 116, 180, 100, 24);
+            button4.Click += LoginComparator;
+
+            // results: table and chart
+            tabControl3 = new TabControl { Bounds = new Rectangle(8, 100, 760, 400), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            tabPage2.Controls.Add(tabControl3);
+            tabPage6 = Page(tabControl3, "Table");
+            tabPage7 = Page(tabControl3, "Chart");
+            _TokenWrapper = Add(tabPage6, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 8, 8, 200, 21);
+            foreach (int id in MethodIds)
+                _TokenWrapper.Items.Add(FieldWrapperBridge.CountWrapper(id));
+            _TokenWrapper.Items.Add(FieldWrapperBridge.CountWrapper(1900));
+            _TokenWrapper.SelectedIndexChanged += VisitComparator;
+            m_RuleWrapper = Add(tabPage6, new DataGridView { AllowUserToAddRows = false, ReadOnly = true, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right }, 8, 36, 736, 330);
+            int[] headers = { 3094, 3108, 3116, 3126, 3148, 3180, 3200, 2012, 2048, 2082, 2108, 3226, 3254, 3284 };
+            List<DataGridViewTextBoxColumn> columns = new List<DataGridViewTextBoxColumn>();
+            foreach (int id in headers)
+                columns.Add(new DataGridViewTextBoxColumn { HeaderText = FieldWrapperBridge.CountWrapper(id) });
+            dataGridViewTextBoxColumn1 = columns[0]; dataGridViewTextBoxColumn2 = columns[1]; dataGridViewTextBoxColumn3 = columns[2];
+            dataGridViewTextBoxColumn4 = columns[3]; dataGridViewTextBoxColumn5 = columns[4]; dataGridViewTextBoxColumn6 = columns[5];
+            dataGridViewTextBoxColumn7 = columns[6]; dataGridViewTextBoxColumn8 = columns[7]; dataGridViewTextBoxColumn9 = columns[8];
+            dataGridViewTextBoxColumn10 = columns[9]; dataGridViewTextBoxColumn11 = columns[10]; dataGridViewTextBoxColumn12 = columns[11];
+            dataGridViewTextBoxColumn13 = columns[12]; dataGridViewTextBoxColumn14 = columns[13];
+            m_RuleWrapper.Columns.AddRange(columns.ToArray());
+
+            checkedListBox1 = Add(tabPage7, MethodList(), 8, 8, 160, 150);
+            checkedListBox1.SelectedIndexChanged += ResolveComparator;
+            comboBox2 = Add(tabPage7, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 8, 166, 160, 21);
+            comboBox2.Items.AddRange(new object[] { FieldWrapperBridge.CountWrapper(2012), FieldWrapperBridge.CountWrapper(2048), FieldWrapperBridge.CountWrapper(2082), FieldWrapperBridge.CountWrapper(2108) });
+            comboBox2.SelectedIndex = 0;
+            comboBox2.SelectedIndexChanged += ResolveComparator;
+            label71 = Add(tabPage7, new Label(), 8, 196, 160, 20);
+            label70 = Add(tabPage7, new Label(), 8, 218, 160, 20);
+            m_HelperWrapper = Add(tabPage7, new Chart { Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right }, 176, 8, 568, 358);
+            m_HelperWrapper.ChartAreas.Add(new ChartArea());
+
+            m_ReponseWrapper = new SaveFileDialog();
+            recordWrapper = new OpenFileDialog();
+
+            ClientSize = new Size(800, 580);
+            Controls.Add(tabControl1);
+            Controls.Add(menuStrip1);
+            MainMenuStrip = menuStrip1;
+            FormClosed += ForgotComparator;
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        private static TabPage Page(TabControl parent, string text)
+        {
+            TabPage page = new TabPage(text);
+            parent.TabPages.Add(page);
+            return page;
+        }
+
+        private static GroupBox Group(Control parent, string text, int x, int y, int rows)
+        {
+            return Add(parent, new GroupBox { Text = text }, x, y, 294, 30 + rows * 26);
+        }
+
+        private static T Add<T>(Control parent, T control, int x, int y, int width, int height) where T : Control
+        {
+            control.SetBounds(x, y, width, height);
+            parent.Controls.Add(control);
+            return control;
+        }
+
+        ///<summary> One input row: caption, box, and the unit label or combo beside the box </summary>
+        private static void Row(Control parent, int row, string caption, Control box, Control unit = null)
+        {
+            int y = 20 + row * 26;
+            Add(parent, new Label { Text = caption }, 8, y + 3, 130, 20);
+            Add(parent, box, 140, y, 80, 20);
+            if (unit != null)
+                Add(parent, unit, 226, y, 62, 20);
+        }
+
+        private ComboBox PropellerCombo()
+        {
+            ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            combo.Items.AddRange(new object[] { FieldWrapperBridge.CountWrapper(1876), FieldWrapperBridge.CountWrapper(1888) });
+            combo.SelectedIndexChanged += ChangeComparator;
+            return combo;
+        }
+
+        private static CheckedListBox MethodList()
+        {
+            CheckedListBox list = new CheckedListBox { CheckOnClick = true };
+            foreach (int id in MethodIds)
+                list.Items.Add(FieldWrapperBridge.CountWrapper(id));
+            return list;
         }
     }
 }

@@ -1,0 +1,93 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using IntelliLock.Bridges;
+using Xunit;
+
+namespace dorsanor.Tests
+{
+    /// The main window driven through its own controls and handlers: a round-bilge boat in U.S.
+    /// customary units (ft, lbf), method 960 (the transom-stern regression), five speeds.
+    public class WindowTests : IDisposable
+    {
+        private readonly Form1 form = new Form1();
+
+        public void Dispose() => form.Dispose();
+
+        private T Get<T>(string name) => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private void Calculate(string last)
+        {
+            Get<ComboBox>("m_Definition").SelectedIndex = 1;
+            string[] boxes = { "_Page", "1.9905", "_Getter", "1.2791e-5", "m_Producer", "40", "map", "12", "worker", "3", "struct", "30000", "_Rules", "15", "m_Role", "10", "m_Queue", "20", "m_WrapperDispatcher", "0.97", "_MethodDispatcher", "50", "m_AuthenticationDispatcher", "10", "m_TaskDispatcher", "5", "_InfoDispatcher", "10", "_MapperDispatcher", last };
+            for (int i = 0; i < boxes.Length; i += 2)
+                Get<TextBox>(boxes[i]).Text = boxes[i + 1];
+            Get<CheckedListBox>("_SchemaDispatcher").SetItemChecked(2, true);
+            typeof(Form1).GetMethod("PatchComparator", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Get<ComboBox>("_TokenWrapper").SelectedIndex = 2;
+        }
+
+        [Fact]
+        public void CalculateFillsTheGridOfTheChosenMethod()
+        {
+            Calculate("18");
+            DataGridView grid = Get<DataGridView>("m_RuleWrapper");
+
+            Assert.Equal(5, grid.Rows.Count);
+            Assert.Equal(14, grid.Columns.Count);
+            Assert.Equal(FieldWrapperBridge.CountWrapper(1518), grid.Columns[3].HeaderText);
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.Equal(10.0 + 2 * i, (double)grid.Rows[i].Cells[0].Value, 9);
+                double total = (double)grid.Rows[i].Cells[7].Value;
+                Assert.True(total > 0 && (i == 0 || total > (double)grid.Rows[i - 1].Cells[7].Value));
+                Assert.Equal(1.1 * (double)grid.Rows[i].Cells[3].Value, (double)grid.Rows[i].Cells[3].Value + (double)grid.Rows[i].Cells[6].Value, 6);
+            }
+
+            Get<ComboBox>("_TokenWrapper").SelectedIndex = 0;
+            Assert.Equal(0, grid.Rows.Count);
+        }
+
+        [Fact]
+        public void ExportWritesEveryColumnWithTheComments()
+        {
+            Calculate("30");
+            StringBuilder file = new StringBuilder();
+            typeof(Form1).GetMethod("AppendResultRows", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { file, ";", Get<PrinterWrapperBridge[]>("value") });
+
+            string[] lines = file.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(5, lines.Length);
+            Assert.All(lines, line => Assert.Equal(14, line.Split(';').Length));
+            Assert.Equal("", lines[0].Split(';')[13]);
+            Assert.Equal(FieldWrapperBridge.CountWrapper(14484), lines[4].Split(';')[13]);
+        }
+
+        [Fact]
+        public void ChartPlotsTheChosenQuantityAndSavesAPng()
+        {
+            Calculate("18");
+            Get<CheckedListBox>("checkedListBox1").SetItemChecked(2, true);
+            Get<ComboBox>("comboBox2").SelectedIndex = 1;
+            Chart chart = Get<Chart>("m_HelperWrapper");
+            PrinterWrapperBridge[] rows = Get<PrinterWrapperBridge[]>("value");
+
+            Assert.Single(chart.Series);
+            Assert.Equal(rows[3].testDispatcher, chart.Series[0].Points[3].YValues[0]);
+
+            string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            chart.SaveImage(png, ChartImageFormat.Png);
+            int drawn = 0;
+            using (Bitmap image = new Bitmap(png))
+                for (int x = 0; x < image.Width; x++)
+                    for (int y = 0; y < image.Height; y++)
+                        if (image.GetPixel(x, y).ToArgb() == Color.RoyalBlue.ToArgb())
+                            drawn++;
+            File.Delete(png);
+            Assert.True(drawn > 200);
+        }
+    }
+}
