@@ -23,6 +23,7 @@ namespace dorsanor
                 this.Text = FieldWrapperBridge.CountWrapper(2884);
 
             m_Definition.SelectedIndex = 0;
+            ChangeComparator(this, EventArgs.Empty);
         }
 
         ///<summary>  METHOD: Plots the chosen quantity of the methods checked on the chart page against speed </summary>
@@ -191,7 +192,7 @@ namespace dorsanor
             button4.Click += LoginComparator;
 
             // results: table and chart
-            tabControl3 = new TabControl { Bounds = new Rectangle(8, 100, 760, 400), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            tabControl3 = new TabControl { Bounds = new Rectangle(8, 124, 770, 400) };
             tabPage2.Controls.Add(tabControl3);
             tabPage6 = Page(tabControl3, "Table");
             tabPage7 = Page(tabControl3, "Chart");
@@ -200,7 +201,7 @@ namespace dorsanor
                 _TokenWrapper.Items.Add(FieldWrapperBridge.CountWrapper(id));
             _TokenWrapper.Items.Add(FieldWrapperBridge.CountWrapper(1900));
             _TokenWrapper.SelectedIndexChanged += VisitComparator;
-            m_RuleWrapper = Add(tabPage6, new DataGridView { AllowUserToAddRows = false, ReadOnly = true, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right }, 8, 36, 736, 330);
+            m_RuleWrapper = Add(tabPage6, new DataGridView { AllowUserToAddRows = false, ReadOnly = true }, 8, 36, 744, 330);
             int[] headers = { 3094, 3108, 3116, 3126, 3148, 3180, 3200, 2012, 2048, 2082, 2108, 3226, 3254, 3284 };
             List<DataGridViewTextBoxColumn> columns = new List<DataGridViewTextBoxColumn>();
             foreach (int id in headers)
@@ -220,7 +221,7 @@ namespace dorsanor
             comboBox2.SelectedIndexChanged += ResolveComparator;
             label71 = Add(tabPage7, new Label(), 8, 196, 160, 20);
             label70 = Add(tabPage7, new Label(), 8, 218, 160, 20);
-            m_HelperWrapper = Add(tabPage7, new Chart { Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right }, 176, 8, 568, 358);
+            m_HelperWrapper = Add(tabPage7, new Chart(), 176, 8, 576, 356);
             m_HelperWrapper.ChartAreas.Add(new ChartArea());
 
             m_ReponseWrapper = new SaveFileDialog();

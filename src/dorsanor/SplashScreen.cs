@@ -15,7 +15,7 @@ namespace dorsanor
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(360, 140);
             BackColor = Color.White;
-            Controls.Add(new Label { Text = Application.ProductName + " " + Application.ProductVersion, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 14) });
+            Controls.Add(new Label { Text = Application.ProductName, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 14) });
             timer.Tick += OpenMainWindow;
             timer.Start();
         }

@@ -11,7 +11,7 @@ namespace IntelliLock.Specifications
         public WrapperBroadcasterSpec()
         {
             OrderParams licence = SingletonParamsStub.ListParams();
-            Text = Application.ProductName + " " + Application.ProductVersion;
+            Text = Application.ProductName;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
