@@ -18,7 +18,9 @@ namespace dorsanor.Tests
 
         public void Dispose() => form.Dispose();
 
-        private T Get<T>(string name) => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        private T Get<T>(string name, Form1 window = null) => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window ?? form);
+
+        private static void Run(Form1 window, string handler, params object[] args) => typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, args);
 
         private void Calculate(string last)
         {
@@ -27,7 +29,7 @@ namespace dorsanor.Tests
             for (int i = 0; i < boxes.Length; i += 2)
                 Get<TextBox>(boxes[i]).Text = boxes[i + 1];
             Get<CheckedListBox>("_SchemaDispatcher").SetItemChecked(2, true);
-            typeof(Form1).GetMethod("PatchComparator", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Run(form, "PatchComparator", null, EventArgs.Empty);
             Get<ComboBox>("_TokenWrapper").SelectedIndex = 2;
         }
 
@@ -88,6 +90,37 @@ namespace dorsanor.Tests
                             drawn++;
             File.Delete(png);
             Assert.True(drawn > 200);
+        }
+    
+        [Fact]
+        public void SavedBoatOpensIntoEveryBoxAndGivesTheSameThrust()
+        {
+            Calculate("18");
+            string[] boxes = { "container", "9", "m_Test", "15", "iterator", "30", "m_Mapping", "250", "_Pool", "12", "messageWrapper", "3", "m_ServiceWrapper", "0.9", "serializerWrapper", "0.95", "configurationWrapper", "1", "_DicWrapper", "1", "repositoryWrapper", "1.5", "testsWrapper", "60" };
+            for (int i = 0; i < boxes.Length; i += 2)
+                Get<TextBox>(boxes[i]).Text = boxes[i + 1];
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            typeof(Form1).GetField("_State", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+            typeof(Form1).GetField("_Strategy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+            Run(form, "CountComparator", null, EventArgs.Empty); // Save to the boat's file
+            Run(form, "ListComparator", null, EventArgs.Empty); // the thrust check
+            double shown = double.Parse(Get<TextBox>("_FactoryWrapper").Text);
+
+            using (Form1 opened = new Form1())
+            {
+                // Open reads the file as CallComparator does, after its dialogs
+                using (StreamReader reader = new StreamReader(file))
+                    typeof(Form1).GetField("_Request", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(opened, new System.Xml.Serialization.XmlSerializer(typeof(Boat)).Deserialize(reader));
+                File.Delete(file);
+                Run(opened, "DisableComparator");
+
+                foreach (string box in new[] { "m_Producer", "map", "worker", "container", "m_Test", "iterator", "m_Mapping", "m_Role", "m_Queue", "_Rules", "struct", "_Pool", "testsWrapper", "_DicWrapper", "repositoryWrapper", "m_WrapperDispatcher" })
+                    Assert.Equal(Get<TextBox>(box).Text, Get<TextBox>(box, opened).Text);
+                Assert.Equal(Get<ComboBox>("m_Definition").Text, Get<ComboBox>("m_Definition", opened).Text);
+                Boat boat = Get<Boat>("_Request", opened);
+                Assert.NotEqual(0, shown);
+                Assert.Equal(shown, boat.propeller.thrust(boat, 2.5, 2600, 30, 1, 1, 0.75), 9);
+            }
         }
     }
 }
