@@ -16,7 +16,7 @@ namespace dorsanor
         {
             InitializeComponent();
 
-            m_Singleton = SingletonParamsStub.ListParams().ExpirationDays;
+            m_Singleton = SingletonParamsStub.ListParams().IncludeMethod(); // the trial days left, when CreateMethod() says the days lock is on
             if (SingletonParamsStub.ListParams().CreateMethod())
                 this.Text = FieldWrapperBridge.CountWrapper(2836) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
             else
