@@ -89,7 +89,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 return;
             ChartArea area = ChartAreas.FirstOrDefault() ?? new ChartArea();
 
-            List<DataPoint> points = Series.SelectMany(s => s.Points).Where(p => IsFinite(p.XValue) && IsFinite(p.YValues[0])).ToList();
+            List<DataPoint> points = Series.SelectMany(s => s.Points).ToList();
             double xMin = points.Count > 0 ? points.Min(p => p.XValue) : 0, xMax = points.Count > 0 ? points.Max(p => p.XValue) : 1;
             double yMin = points.Count > 0 ? Math.Min(0, points.Min(p => p.YValues[0])) : 0, yMax = points.Count > 0 ? points.Max(p => p.YValues[0]) : 1;
             if (xMax <= xMin) xMax = xMin + 1;
@@ -115,7 +115,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             {
                 using (Pen pen = new Pen(Palette[s % Palette.Length], 2))
                 {
-                    PointF[] line = Series[s].Points.Where(p => IsFinite(p.XValue) && IsFinite(p.YValues[0])).Select(p => map(p.XValue, p.YValues[0])).ToArray();
+                    PointF[] line = Series[s].Points.Select(p => map(p.XValue, p.YValues[0])).ToArray();
                     if (line.Length > 1)
                         g.DrawLines(pen, line);
                     g.DrawLine(pen, plot.Right + 10, plot.Top + 10 + s * 18, plot.Right + 30, plot.Top + 10 + s * 18);
@@ -123,7 +123,5 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.DrawString(Series[s].Name, font, Brushes.Black, plot.Right + 34, plot.Top + 3 + s * 18);
             }
         }
-
-        private static bool IsFinite(double value) => !double.IsNaN(value) && !double.IsInfinity(value);
     }
 }
