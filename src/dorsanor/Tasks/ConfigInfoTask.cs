@@ -79,7 +79,11 @@ namespace dorsanor.Tasks
                 double wave;
                 if (lengthFroude <= 0.4) wave = WaveResistance(lengthFroude, false, run);
                 else if (lengthFroude >= 0.55) wave = WaveResistance(lengthFroude, true, run);
-                else wave = WaveResistance(0.4, false, run) + (20 * lengthFroude - 8) / 3 * (WaveResistance(0.55, true, run) - WaveResistance(0.4, false, run));
+                else
+                {
+                    double slow = WaveResistance(0.4, false, run);
+                    wave = slow + (20 * lengthFroude - 8) / 3 * (WaveResistance(0.55, true, run) - slow);
+                }
 
                 double transomFroude = velocity / Math.Sqrt(2 * gravity * transomArea / (beam + beam * waterplane));
                 double transom = transomFroude < 5 ? dynamicPressure * transomArea * 0.2 * (1 - 0.2 * transomFroude) : 0;
