@@ -66,14 +66,15 @@ namespace IntelliLock.Services
 
             dorsanor.resResult widest = Planing(velocity, volumeFroude, chineBeam);
             dorsanor.resResult mean = Planing(velocity, volumeFroude, meanBeam);
-            dorsanor.resResult result = (widest.total_res > mean.total_res) != lower ? widest : mean;
+            bool widestRow = (widest.total_res > mean.total_res) != lower;
+            dorsanor.resResult result = widestRow ? widest : mean;
 
             if (double.IsNaN(widest.total_res) || double.IsNaN(mean.total_res))
             {
                 result = dorsanor.resResult.Failed(widest.comments + mean.comments);
             }
 
-            return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, velocity / Math.Sqrt(gravity * chineBeam), boat.drive_loss);
+            return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, velocity / Math.Sqrt(gravity * (widestRow ? chineBeam : meanBeam)), boat.drive_loss);
         }
 
         // Savitsky's equations with the beam given; a row of NaN with the comments out of range
