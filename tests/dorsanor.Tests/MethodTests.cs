@@ -63,6 +63,19 @@ namespace dorsanor.Tests
             Assert.True(Row(method, high).poolDispatcher > slow.poolDispatcher);
         }
 
+        // the upper estimate (4) at 30 kn of the planing boat in SI (m, m^2, kN, kg/m^3, m^2/s): the U.S. row's 2191.0 lbf in kN, its
+        // effective power 2191.0 x 50.634 ft/s / 550 = 201.71 hp in kW, and Cv 3.185 on the mean chine beam, the beam of that row
+        [Fact]
+        public void SiBoatGivesTheRowInKilonewtonsAndKilowatts()
+        {
+            Boat si = new Boat { units = FieldWrapperBridge.CountWrapper(474), lwl = 9.144, bc = 2.7432, beta = 15, chine_length = 8.5344, ap = 20.439, disp = 66.723, lcg = 3.3528 };
+            PrinterWrapperBridge row = new ServiceDispatcher(si, 1025.9, 1.1907E-6, Allowance, 0, 0, 55, false).StopComparator(30);
+
+            Assert.Equal(2191.0 * 0.004448, row.poolDispatcher, 2191.0 * 0.004448 * 0.002);
+            Assert.Equal(201.71 * 0.7457, row.testDispatcher, 201.71 * 0.7457 * 0.002);
+            Assert.Equal(3.185, row.reponseDispatcher, 0.001);
+        }
+
         [Fact]
         public void BelowPlaningSpeedGivesNaNRowWithComments()
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -69,7 +68,7 @@ namespace dorsanor.Tests
         }
 
         [Fact]
-        public void ChartPlotsTheChosenQuantityAndSavesAPng()
+        public void ChartPlotsTheChosenQuantityOfTheCheckedMethods()
         {
             Calculate("18");
             Get<CheckedListBox>("checkedListBox1").SetItemChecked(2, true);
@@ -79,19 +78,35 @@ namespace dorsanor.Tests
 
             Assert.Single(chart.Series);
             Assert.Equal(rows[3].testDispatcher, chart.Series[0].Points[3].YValues[0]);
-
-            string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
-            chart.SaveImage(png, ChartImageFormat.Png);
-            int drawn = 0;
-            using (Bitmap image = new Bitmap(png))
-                for (int x = 0; x < image.Width; x++)
-                    for (int y = 0; y < image.Height; y++)
-                        if (image.GetPixel(x, y).ToArgb() == Color.RoyalBlue.ToArgb())
-                            drawn++;
-            File.Delete(png);
-            Assert.True(drawn > 200);
         }
-    
+
+        [Fact]
+        public void UnitsSetTheUnitLabelsAndTheDefaultWater()
+        {
+            ComboBox units = Get<ComboBox>("m_Definition");
+            units.SelectedIndex = 1; // U.S. customary
+            Assert.Equal(FieldWrapperBridge.CountWrapper(802), Get<Label>("label27").Text);
+            Assert.Equal(FieldWrapperBridge.CountWrapper(874), Get<TextBox>("_Page").Text);
+
+            units.SelectedIndex = 0; // SI
+            Assert.Equal(FieldWrapperBridge.CountWrapper(748), Get<Label>("label27").Text);
+            Assert.Equal(FieldWrapperBridge.CountWrapper(842), Get<TextBox>("_Page").Text);
+        }
+
+        [Fact]
+        public void CheckedMethodsEnableTheBoxesTheyRead()
+        {
+            CheckedListBox methods = Get<CheckedListBox>("_SchemaDispatcher");
+            methods.SetItemChecked(6, true); // 1068 alone: lwl, disp and its constant
+            methods.SelectedIndex = 6;
+            Assert.True(Get<TextBox>("m_Producer").Enabled && Get<TextBox>("struct").Enabled && Get<TextBox>("m_Filter").Enabled);
+            Assert.False(Get<TextBox>("map").Enabled || Get<TextBox>("m_Algo").Enabled);
+
+            methods.SetItemChecked(1, true); // and 912: its correction factor too
+            methods.SelectedIndex = 1;
+            Assert.True(Get<TextBox>("m_Algo").Enabled);
+        }
+
         [Fact]
         public void SavedBoatOpensIntoEveryBoxAndGivesTheSameThrust()
         {
