@@ -106,7 +106,7 @@ namespace dorsanor.Tests
             methods.SelectedIndex = 1;
             Assert.True(Get<TextBox>("m_Algo").Enabled);
         }
-
+    
         [Fact]
         public void SavedBoatOpensIntoEveryBoxAndGivesTheSameThrust()
         {
