@@ -280,12 +280,15 @@ namespace dorsanor
             if (units == FieldWrapperBridge.CountWrapper(11556)) // U.S. Customary units
                 return power;
             else // Assuming SI units
-                return power * 0.7457; // kw
+                return 2 * Math.PI * torqueValue * revs / boat.drive_loss; // kw, from the torque in kN m
         }
 
         public double prop_advance(double rpm, double gear_ratio, double pitch)
         {
-            // returns propeller advance speed in [ft/min]
+            // returns propeller advance speed in [ft/s]
+
+            if (units == FieldWrapperBridge.CountWrapper(474))
+                pitch *= 3.28; //converted to [ft]
 
             double propRpm = rpm / gear_ratio; //rpm at propeller
 
@@ -297,7 +300,7 @@ namespace dorsanor
         public double slip(double gear_ratio, double rpm, double speed, double pitch)
         {
             double advance = prop_advance(rpm, gear_ratio, pitch);
-            double slipRatio = advance / (speed * 1.689) - 1;
+            double slipRatio = 1 - speed * 1.689 / advance;
             return slipRatio;
         }
 
@@ -313,6 +316,7 @@ namespace dorsanor
                 if (units == FieldWrapperBridge.CountWrapper(474))
                 {
                     diameter *= 3.28; //converted to [ft]
+                    pitch *= 3.28; //converted to [ft]
                     thrustForce *= 224.81; //converted to [lbf]
                 }
 
@@ -325,9 +329,10 @@ namespace dorsanor
             double atmospheric = 2117;
             double vapour = 36;
             double netPressure = staticPressure + atmospheric - vapour;
+            double advanceSpeed = speed * 1.689 * boat.wake_fraction; // [ft/s]
 
-            double thrustLoading = thrustForce / (0.5 * density * vapour * bladeArea);
-            double cavitationNumber = netPressure / (0.5 * density * vapour);
+            double thrustLoading = thrustForce / (0.5 * density * Math.Pow(advanceSpeed, 2) * bladeArea);
+            double cavitationNumber = netPressure / (0.5 * density * Math.Pow(advanceSpeed, 2));
             double loadingRatio = thrustLoading / (0.494 * Math.Pow(cavitationNumber, 0.88));
 
             return loadingRatio;

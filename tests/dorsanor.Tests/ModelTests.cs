@@ -21,11 +21,19 @@ namespace dorsanor.Tests
             Assert.Equal(0.2614998, boat.propeller.kt(0, 1, 0), 6);
             Assert.Equal(0.0217106, boat.propeller.kq(0, 1, 0), 6);
             // pitch advance 1200 * 2 / 60 = 40 ft/s against 20 kn = 33.78 ft/s
-            Assert.Equal(40 / 33.78 - 1, boat.propeller.slip(1.0, 1200, 20, 2.0), 6);
+            Assert.Equal(1 - 33.78 / 40, boat.propeller.slip(1.0, 1200, 20, 2.0), 6);
+            // P = 2 pi Q n / 550 = 113.038 hp
+            Assert.Equal(113.038, boat.propeller.shp_req(boat, 1.0, 1200, 20, 2.0, 2.0, 0.5), 1);
+            // blade area 0.25 pi D^2 (Ae/A0) (1.067 - 0.229 P/D) = 1.30530 ft^2, q = 0.5 rho Va^2 = 1135.683 lb/ft^2,
+            // sigma = (rho g h + 2117 - 36) / q = 1.94525, so T / (q A) / (0.494 sigma^0.88) = 1.01001
+            Assert.Equal(1.01001, boat.propeller.cavitation_check(20, boat, 2.0, 2.0, 0.5, 1200, 1.0), 4);
 
-            // the same propeller in SI (1025.9 kg/m^3, D = P = 0.6098 m) gives the same thrust in kN
-            var si = new Boat { units = Si, propeller = new Propeller(Si, 1025.9, "", 3, 0.6) };
+            // the same propeller in SI (1025.9 kg/m^3, D = P = 0.6098 m) gives the same thrust in kN, power in kW, slip and loading
+            var si = new Boat { units = Si, propeller = new Propeller(Si, 1025.9, "", 3, 0.6096) };
             Assert.Equal(1328.42 * 0.004448, si.propeller.thrust(si, 1.0, 1200, 20, 0.6098, 0.6098, 0.5), 2);
+            Assert.Equal(113.038 * 0.7457, si.propeller.shp_req(si, 1.0, 1200, 20, 0.6098, 0.6098, 0.5), 1);
+            Assert.Equal(1 - 33.78 / 40, si.propeller.slip(1.0, 1200, 20, 0.6098), 2);
+            Assert.Equal(1.01001, si.propeller.cavitation_check(20, si, 0.6098, 0.6098, 0.5, 1200, 1.0), 2);
         }
     
         [Fact]
