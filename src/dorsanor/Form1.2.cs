@@ -23,6 +23,7 @@ namespace dorsanor
             AwakeComparator();
             int count;
             Int32.TryParse(m_TaskDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out count);
+            count = Math.Max(count, 0); // no point count, no points
             double first;
             Double.TryParse(_InfoDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out first);
 
@@ -67,7 +68,8 @@ namespace dorsanor
 
             double step = (last - first) / (count - 1);
             double[] points = new double[count];
-            points[0] = first;
+            if (count > 0)
+                points[0] = first;
             for (int i = 1; i < count; i++)
             {
                 points[i] = points[i - 1] + step;

@@ -51,6 +51,12 @@ namespace dorsanor.Tests
 
             Get<ComboBox>("_TokenWrapper").SelectedIndex = 0;
             Assert.Equal(0, grid.Rows.Count);
+
+            // no point count (empty, zero or not a number) gives no rows
+            Get<TextBox>("m_TaskDispatcher").Text = "";
+            Run(form, "PatchComparator", null, EventArgs.Empty);
+            Get<ComboBox>("_TokenWrapper").SelectedIndex = 2;
+            Assert.Equal(0, grid.Rows.Count);
         }
 
         [Fact]
