@@ -146,8 +146,9 @@ namespace dorsanor
 
                             writer.Close();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
                         }
                     }
 
@@ -165,7 +166,8 @@ namespace dorsanor
                             m_ReponseWrapper.Title =
                                 FieldWrapperBridge.CountWrapper(2766);
 
-                            m_ReponseWrapper.ShowDialog();
+                            if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                                return;
 
                             TextWriter writer = new StreamWriter(
                                 m_ReponseWrapper.FileName);
@@ -174,8 +176,9 @@ namespace dorsanor
 
                             writer.Close();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
                         }
                     }
                 }
@@ -260,8 +263,9 @@ namespace dorsanor
 
                         writer.Close();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                 }
 
@@ -279,7 +283,8 @@ namespace dorsanor
                         m_ReponseWrapper.Title =
                             FieldWrapperBridge.CountWrapper(2766);
 
-                        m_ReponseWrapper.ShowDialog();
+                        if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                            return;
 
                         TextWriter writer = new StreamWriter(m_ReponseWrapper.FileName);
 
@@ -296,8 +301,9 @@ namespace dorsanor
 
                         _Strategy = m_ReponseWrapper.FileName;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }
@@ -320,7 +326,8 @@ namespace dorsanor
                     m_ReponseWrapper.Title =
                         FieldWrapperBridge.CountWrapper(2766);
 
-                    m_ReponseWrapper.ShowDialog();
+                    if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                        return;
 
                     TextWriter writer = new StreamWriter(
                         m_ReponseWrapper.FileName);
@@ -338,8 +345,9 @@ namespace dorsanor
 
                     _Strategy = m_ReponseWrapper.FileName;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -366,16 +374,15 @@ namespace dorsanor
                         writer.Close();
 
                         if (dorsanor.Stubs.SingletonParamsStub.ListParams().CreateMethod())
-                            this.Text = FieldWrapperBridge.CountWrapper(690) + m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                            this.Text = FieldWrapperBridge.CountWrapper(690) + _Strategy + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
                         else
                             this.Text = FieldWrapperBridge.CountWrapper(690);
 
                         _State = true;
-
-                        _Strategy = m_ReponseWrapper.FileName;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                 }
 
@@ -391,7 +398,8 @@ namespace dorsanor
 
                         m_ReponseWrapper.Title = FieldWrapperBridge.CountWrapper(2766);
 
-                        m_ReponseWrapper.ShowDialog();
+                        if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                            return;
 
                         TextWriter writer = new StreamWriter(m_ReponseWrapper.FileName);
 
@@ -408,8 +416,9 @@ namespace dorsanor
 
                         _Strategy = m_ReponseWrapper.FileName;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }
@@ -422,11 +431,11 @@ namespace dorsanor
 
                 recordWrapper.Title = FieldWrapperBridge.CountWrapper(2912);
 
-                recordWrapper.ShowDialog();
+                if (recordWrapper.ShowDialog() != DialogResult.OK)
+                    return;
 
-                TextReader reader = new StreamReader(recordWrapper.FileName);
-                _Request = (Boat)serializer.Deserialize(reader);
-                reader.Close();
+                using (TextReader reader = new StreamReader(recordWrapper.FileName))
+                    _Request = (Boat)serializer.Deserialize(reader);
 
                 if (dorsanor.Stubs.SingletonParamsStub.ListParams().CreateMethod())
                     this.Text = FieldWrapperBridge.CountWrapper(690) + recordWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
@@ -439,8 +448,9 @@ namespace dorsanor
 
                 _Strategy = recordWrapper.FileName;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

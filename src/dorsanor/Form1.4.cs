@@ -27,14 +27,14 @@ namespace dorsanor
               xmlSerializer.Serialize(streamWriter, this._Request);
               streamWriter.Close();
               if (SingletonParamsStub.ListParams().CreateMethod())
-                this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + this.m_Singleton.ToString() + FieldWrapperBridge.CountWrapper(2860);
+                this.Text = FieldWrapperBridge.CountWrapper(690) + this._Strategy + FieldWrapperBridge.CountWrapper(2906) + this.m_Singleton.ToString() + FieldWrapperBridge.CountWrapper(2860);
               else
-                this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName;
+                this.Text = FieldWrapperBridge.CountWrapper(690) + this._Strategy;
               this._State = true;
-              this._Strategy = this.m_ReponseWrapper.FileName;
             }
             catch (Exception ex)
             {
+              MessageBox.Show(ex.Message);
             }
           }
           else
@@ -46,19 +46,22 @@ namespace dorsanor
               XmlSerializer xmlSerializer = new XmlSerializer(boatType);
               this.m_ReponseWrapper.Filter = FieldWrapperBridge.CountWrapper(2730);
               this.m_ReponseWrapper.Title = FieldWrapperBridge.CountWrapper(2766);
-              this.m_ReponseWrapper.ShowDialog();
-              StreamWriter streamWriter = new StreamWriter(this.m_ReponseWrapper.FileName);
-              xmlSerializer.Serialize(streamWriter, this._Request);
-              streamWriter.Close();
-              if (SingletonParamsStub.ListParams().CreateMethod())
-                this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + this.m_Singleton.ToString() + FieldWrapperBridge.CountWrapper(2860);
-              else
-                this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName;
-              this._State = true;
-              this._Strategy = this.m_ReponseWrapper.FileName;
+              if (this.m_ReponseWrapper.ShowDialog() == DialogResult.OK)
+              {
+                StreamWriter streamWriter = new StreamWriter(this.m_ReponseWrapper.FileName);
+                xmlSerializer.Serialize(streamWriter, this._Request);
+                streamWriter.Close();
+                if (SingletonParamsStub.ListParams().CreateMethod())
+                  this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + this.m_Singleton.ToString() + FieldWrapperBridge.CountWrapper(2860);
+                else
+                  this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName;
+                this._State = true;
+                this._Strategy = this.m_ReponseWrapper.FileName;
+              }
             }
             catch (Exception ex)
             {
+              MessageBox.Show(ex.Message);
             }
           }
         }
