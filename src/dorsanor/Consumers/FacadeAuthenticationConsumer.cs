@@ -73,7 +73,7 @@ namespace dorsanor.Consumers
             bool speedOk = false, beamFroudeOk = false, lambdaOk = false, trimOk = false;
 
             if (volumeFroude < 1.0) comments = FieldWrapperBridge.CountWrapper(14676); else speedOk = true;
-            if (beamFroude < 0.6 || beamFroude > 13.0) comments = FieldWrapperBridge.CountWrapper(14716); else beamFroudeOk = true;
+            if (beamFroude < 0.6 || beamFroude > 13.0) comments += FieldWrapperBridge.CountWrapper(14716); else beamFroudeOk = true;
             
             double lambda = res.lambda_ratio;
             if (lambda >= 4) comments += FieldWrapperBridge.CountWrapper(14804); else lambdaOk = true;
