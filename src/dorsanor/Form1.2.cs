@@ -3,12 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using MathNet.Numerics;
-using dorsanor.Consumers;
-using dorsanor.Tasks;
 using IntelliLock.Bridges;
 using IntelliLock.Serialization;
-using IntelliLock.Services;
-using IntelliLock.Specifications;
 
 namespace dorsanor
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
 using IntelliLock.Bridges;
-using IntelliLock.Specifications;
 
 namespace dorsanor
 {

@@ -1,6 +1,5 @@
 using IntelliLock.Bridges;
 using IntelliLock.Serialization;
-using IntelliLock.Services;
 using dorsanor;
 using System;
 using System.Diagnostics;

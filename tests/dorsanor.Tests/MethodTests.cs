@@ -1,8 +1,4 @@
-using dorsanor.Consumers;
-using dorsanor.Tasks;
 using IntelliLock.Bridges;
-using IntelliLock.Services;
-using IntelliLock.Specifications;
 using Xunit;
 
 namespace dorsanor.Tests

@@ -2,7 +2,7 @@ using IntelliLock.Bridges;
 using System;
 using System.Diagnostics;
 
-namespace IntelliLock.Services
+namespace dorsanor
 {
     // Planing hull, short form of D. Savitsky, "Hydrodynamic design of planing hulls", Marine Technology 1(1), 1964: all forces
     // through the centre of gravity, so the centre of pressure lies at lcg; trim and mean wetted length from the lift and the
@@ -15,7 +15,7 @@ namespace IntelliLock.Services
     internal class ServiceDispatcher
     {
         private double gravity;
-        private dorsanor.Boat boat;
+        private Boat boat;
         private double waterDensity;
         private double kinematicViscosity;
         private double correlationAllowance;
@@ -33,9 +33,9 @@ namespace IntelliLock.Services
         private double deadrise;
         private double windageArea;
 
-        public ServiceDispatcher(dorsanor.Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, bool lower)
+        public ServiceDispatcher(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, bool lower)
         {
-            dorsanor.UsCustomary us = new dorsanor.UsCustomary(boat.units);
+            UsCustomary us = new UsCustomary(boat.units);
 
             this.boat = boat;
             this.waterDensity = waterDensity * us.density;
@@ -64,21 +64,21 @@ namespace IntelliLock.Services
             double lengthFroude = velocity / Math.Sqrt(gravity * length);
             double volumeFroude = velocity / Math.Sqrt(gravity * Math.Pow(volume, 0.33));
 
-            dorsanor.resResult widest = Planing(velocity, volumeFroude, chineBeam);
-            dorsanor.resResult mean = Planing(velocity, volumeFroude, meanBeam);
+            resResult widest = Planing(velocity, volumeFroude, chineBeam);
+            resResult mean = Planing(velocity, volumeFroude, meanBeam);
             bool widestRow = (widest.total_res > mean.total_res) != lower;
-            dorsanor.resResult result = widestRow ? widest : mean;
+            resResult result = widestRow ? widest : mean;
 
             if (double.IsNaN(widest.total_res) || double.IsNaN(mean.total_res))
             {
-                result = dorsanor.resResult.Failed(widest.comments + mean.comments);
+                result = resResult.Failed(widest.comments + mean.comments);
             }
 
             return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, velocity / Math.Sqrt(gravity * (widestRow ? chineBeam : meanBeam)), boat.drive_loss);
         }
 
         // Savitsky's equations with the beam given; a row of NaN with the comments out of range
-        private dorsanor.resResult Planing(double velocity, double volumeFroude, double beam)
+        private resResult Planing(double velocity, double volumeFroude, double beam)
         {
             double radian = Math.PI / 180;
             double speedCoefficient = velocity / Math.Sqrt(gravity * beam);
@@ -103,7 +103,7 @@ namespace IntelliLock.Services
 
             if (warnings != "")
             {
-                return dorsanor.resResult.Failed(warnings);
+                return resResult.Failed(warnings);
             }
 
             double dynamicLift = 0.012 * Math.Sqrt(lambda) * Math.Pow(trim, 1.1);
@@ -112,7 +112,7 @@ namespace IntelliLock.Services
             double friction = (0.075 / Math.Pow(Math.Log10(reynolds) - 2, 2) + correlationAllowance) * 0.5 * waterDensity * Math.Pow(meanVelocity, 2) * lambda * Math.Pow(beam, 2) / Math.Cos(radian * deadrise);
             double hullResistance = displacement * Math.Tan(radian * trim) + friction / Math.Cos(radian * trim);
 
-            return dorsanor.resResult.Hull(hullResistance, friction, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, trim, lambda, warnings);
+            return resResult.Hull(hullResistance, friction, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, trim, lambda, warnings);
         }
     }
 }

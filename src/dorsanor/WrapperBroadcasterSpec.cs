@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using IntelliLock.Common;
 using dorsanor.Stubs;
 
-namespace IntelliLock.Specifications
+namespace dorsanor
 {
     /// <summary> The information window: the licence information the runtime holds </summary>
     internal class WrapperBroadcasterSpec : Form

@@ -1,6 +1,6 @@
-using dorsanor;
+using IntelliLock.Bridges;
 
-namespace IntelliLock.Bridges
+namespace dorsanor
 {
     /// <summary>
     /// One row of results, in the order of the grid's 14 columns. The calculations run in lbf, ft

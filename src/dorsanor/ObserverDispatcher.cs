@@ -1,20 +1,19 @@
 using IntelliLock.Bridges;
-using IntelliLock.Services;
 using System;
 
-namespace IntelliLock.Services
+namespace dorsanor
 {
     internal class ObserverDispatcher
     {
         private double gravity;
-        private dorsanor.Boat boat;
+        private Boat boat;
         private double airDragCoefficient;
         private double resistanceMargin;
         private double propulsiveEfficiency;
-        private dorsanor.Rudder rudder;
-        private dorsanor.Shaft shaft;
-        private dorsanor.Strut strut;
-        private dorsanor.Trimtab trimtab;
+        private Rudder rudder;
+        private Shaft shaft;
+        private Strut strut;
+        private Trimtab trimtab;
         private double waterDensity;
         private double kinematicViscosity;
         private double length;
@@ -28,9 +27,9 @@ namespace IntelliLock.Services
         private double correlationAllowance;
         private double draft;
 
-        public ObserverDispatcher(dorsanor.Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
+        public ObserverDispatcher(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
         {
-            dorsanor.UsCustomary us = new dorsanor.UsCustomary(boat.units);
+            UsCustomary us = new UsCustomary(boat.units);
 
             this.boat = boat;
             this.waterDensity = waterDensity * us.density;
@@ -183,7 +182,7 @@ namespace IntelliLock.Services
                 double totalResistance = hullResistance + margin + rudderDrag + strutDrag + shaftDrag + trimtabDrag + airDrag;
                 double effectiveHp = totalResistance * velocity / 550;
                 double shaftHp = effectiveHp / (propulsiveEfficiency / 100);
-                dorsanor.resResult result = new dorsanor.resResult(double.NaN, hullResistance, rudderDrag, strutDrag, shaftDrag, trimtabDrag, double.NaN, appendageDrag, airDrag, margin, totalResistance, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, effectiveHp, shaftHp, warnings);
+                resResult result = new resResult(double.NaN, hullResistance, rudderDrag, strutDrag, shaftDrag, trimtabDrag, double.NaN, appendageDrag, airDrag, margin, totalResistance, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, effectiveHp, shaftHp, warnings);
 
                 PrinterWrapperBridge output = new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
                 return output;
@@ -191,7 +190,7 @@ namespace IntelliLock.Services
 
             // leave if boundaries not respected
 
-            dorsanor.resResult failed = new dorsanor.resResult(double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, warnings);
+            resResult failed = new resResult(double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, warnings);
             PrinterWrapperBridge failedOutput = new PrinterWrapperBridge(failed, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
             return failedOutput;
         }

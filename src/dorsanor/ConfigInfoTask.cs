@@ -1,7 +1,7 @@
 using IntelliLock.Bridges;
 using System;
 
-namespace dorsanor.Tasks
+namespace dorsanor
 {
     // Transom-stern displacement or semi-displacement hull: J. Holtrop and G.G.J. Mennen, "An approximate power prediction method",
     // International Shipbuilding Progress 29 (1982), with the wave resistance of J. Holtrop, "A statistical re-analysis of resistance

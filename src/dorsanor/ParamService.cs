@@ -1,7 +1,7 @@
 using IntelliLock.Bridges;
 using System;
 
-namespace IntelliLock.Services
+namespace dorsanor
 {
     // Planing boat, Crouch's planing speed formula as D. Gerr gives it in "The Propeller Handbook" (1989): knots = C / sqrt(lb / shp),
     // so shp = lb x (knots / C)^2, C being the method's own constant from Crouch's table: 150 average runabouts, cruisers and
@@ -11,7 +11,7 @@ namespace IntelliLock.Services
     internal class ParamService
     {
         private double gravity;
-        private dorsanor.Boat boat;
+        private Boat boat;
         private double airDragCoefficient;
         private double resistanceMargin;
         private double propulsiveEfficiency;
@@ -21,9 +21,9 @@ namespace IntelliLock.Services
         private double volume;
         private double windageArea;
 
-        public ParamService(dorsanor.Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, double filterValue)
+        public ParamService(Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, double filterValue)
         {
-            dorsanor.UsCustomary us = new dorsanor.UsCustomary(boat.units);
+            UsCustomary us = new UsCustomary(boat.units);
 
             this.boat = boat;
             this.airDragCoefficient = airDragCoefficient;
@@ -50,7 +50,7 @@ namespace IntelliLock.Services
 
             double shaftHp = displacement * Math.Pow(speed / crouchConstant, 2);
             double hullResistance = shaftHp * propulsiveEfficiency / 100 * 550 / velocity;
-            dorsanor.resResult result = warnings == "" ? dorsanor.resResult.Hull(hullResistance, double.NaN, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, double.NaN, double.NaN, warnings) : dorsanor.resResult.Failed(warnings);
+            resResult result = warnings == "" ? resResult.Hull(hullResistance, double.NaN, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, double.NaN, double.NaN, warnings) : resResult.Failed(warnings);
 
             return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
         }

@@ -2,7 +2,7 @@ using IntelliLock.Bridges;
 using System;
 using System.Diagnostics;
 
-namespace dorsanor.Consumers
+namespace dorsanor
 {
     /// <summary>
     /// Computes the resistance and powering of the hull for a given speed.
@@ -52,7 +52,7 @@ namespace dorsanor.Consumers
             _trimTab = boat.trim_tabs;
         }
 
-        public IntelliLock.Bridges.PrinterWrapperBridge AddComparator(double speed)
+        public PrinterWrapperBridge AddComparator(double speed)
         {
             double speedFps = 1.68781 * speed;
             double lengthFroude = speedFps / Math.Sqrt(_gravity * _length);
@@ -86,7 +86,7 @@ namespace dorsanor.Consumers
                 if (beamFroude >= 0.5 && beamFroude <= 1.5) comments = FieldWrapperBridge.CountWrapper(14990); else comments = FieldWrapperBridge.CountWrapper(15034);
                 
                 res.comments += comments;
-                return new IntelliLock.Bridges.PrinterWrapperBridge(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
+                return new PrinterWrapperBridge(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
             }
             else
             {
@@ -111,7 +111,7 @@ namespace dorsanor.Consumers
                 res.shaft_power = double.NaN;
 
                 res.comments += comments;
-                return new IntelliLock.Bridges.PrinterWrapperBridge(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
+                return new PrinterWrapperBridge(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
             }
         }
 

@@ -1,7 +1,7 @@
 using IntelliLock.Bridges;
 using System;
 
-namespace IntelliLock.Specifications
+namespace dorsanor
 {
     // Displacement or semi-displacement boat, Gerr's speed formula (D. Gerr, "The Propeller Handbook", 1989): speed/length ratio
     // = 10.665 / (lb / shp)^(1/3), so shp = lb x (SL / 10.665)^3, SL = knots / sqrt(lwl in ft). The hull resistance is the effective
@@ -10,7 +10,7 @@ namespace IntelliLock.Specifications
     internal class DispatcherBroadcasterSpec
     {
         private double gravity;
-        private dorsanor.Boat boat;
+        private Boat boat;
         private double airDragCoefficient;
         private double resistanceMargin;
         private double propulsiveEfficiency;
@@ -19,9 +19,9 @@ namespace IntelliLock.Specifications
         private double volume;
         private double windageArea;
 
-        public DispatcherBroadcasterSpec(dorsanor.Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
+        public DispatcherBroadcasterSpec(Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
         {
-            dorsanor.UsCustomary us = new dorsanor.UsCustomary(boat.units);
+            UsCustomary us = new UsCustomary(boat.units);
 
             this.boat = boat;
             this.airDragCoefficient = airDragCoefficient;
@@ -43,13 +43,13 @@ namespace IntelliLock.Specifications
             double speedLength = speed / Math.Sqrt(length);
             double displacementLength = displacement / 2240 / Math.Pow(0.01 * length, 3);
 
-            dorsanor.resResult result = dorsanor.resResult.Failed("speed/length ratio above 8.26 / DL^0.311; ");
+            resResult result = resResult.Failed("speed/length ratio above 8.26 / DL^0.311; ");
 
             if (speedLength <= 8.26 / Math.Pow(displacementLength, 0.311))
             {
                 double shaftHp = displacement * Math.Pow(speedLength / 10.665, 3);
                 double hullResistance = shaftHp * propulsiveEfficiency / 100 * 550 / velocity;
-                result = dorsanor.resResult.Hull(hullResistance, double.NaN, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, double.NaN, double.NaN, "");
+                result = resResult.Hull(hullResistance, double.NaN, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, double.NaN, double.NaN, "");
             }
 
             return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
