@@ -91,77 +91,77 @@ namespace dorsanor
 
             if (checkObjective) //objective function
             {
-                FacadeAuthenticationConsumer c = new FacadeAuthenticationConsumer(_Request, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, false);
+                SavitskyMethod c = new SavitskyMethod(_Request, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, false);
                 for (int i = 0; i < count; i++)
                 {
 
-                    @ref[i] = c.AddComparator(points[i]);
+                    @ref[i] = c.Calculate(points[i]);
                 }
             }
             if (checkConstraint) //constrain
             {
-                FacadeAuthenticationConsumer c = new FacadeAuthenticationConsumer(_Request, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, true);
+                SavitskyMethod c = new SavitskyMethod(_Request, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, true);
                 for (int i = 0; i < count; i++)
                 {
 
-                    m_Repository[i] = c.AddComparator(points[i]);
+                    m_Repository[i] = c.Calculate(points[i]);
                 }
 
             }
             if (checkMax)
             {
-                ServiceDispatcher c = new ServiceDispatcher(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, false);
+                SavitskyShortMethod c = new SavitskyShortMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, false);
                 for (int i = 0; i < count; i++)
                 {
 
-                    predicate[i] = c.StopComparator(points[i]);
+                    predicate[i] = c.Calculate(points[i]);
                 }
             }
             if (checkMin)
             {
-                ServiceDispatcher c = new ServiceDispatcher(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, true);
+                SavitskyShortMethod c = new SavitskyShortMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, true);
                 for (int i = 0; i < count; i++)
                 {
 
-                    _Dic[i] = c.StopComparator(points[i]);
+                    _Dic[i] = c.Calculate(points[i]);
                 }
 
             }
             if (checkEqConstraint)
             {
-                ObserverDispatcher c = new ObserverDispatcher(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
+                TransomSternMethod c = new TransomSternMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    value[i] = c.InitComparator(points[i]);
+                    value[i] = c.Calculate(points[i]);
                 }
             }
             if (checkMinThrust) //min thrust
             {
-                ConfigInfoTask c = new ConfigInfoTask(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
+                HoltropMennenMethod c = new HoltropMennenMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    m_Listener[i] = c.FillComparator(points[i]);
+                    m_Listener[i] = c.Calculate(points[i]);
                 }
 
             }
             if (checkTrimForward) //trim forward
             {
-                ParamService c = new ParamService(_Request, pageValue, getterValue, valValue, authenticationValue, methodValue, filterValue);
+                CrouchMethod c = new CrouchMethod(_Request, pageValue, getterValue, valValue, authenticationValue, methodValue, filterValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    attribute[i] = c.EnableComparator(points[i]);
+                    attribute[i] = c.Calculate(points[i]);
                 }
             }
             if (checkTrimBackward) //trim backward
             {
-                DispatcherBroadcasterSpec c = new DispatcherBroadcasterSpec(_Request, pageValue, getterValue, valValue, authenticationValue, methodValue);
+                GerrMethod c = new GerrMethod(_Request, pageValue, getterValue, valValue, authenticationValue, methodValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    m_Code[i] = c.FindWrapper(points[i]);
+                    m_Code[i] = c.Calculate(points[i]);
                 }
             }
 

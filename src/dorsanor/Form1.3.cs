@@ -501,7 +501,7 @@ namespace dorsanor
         ///<summary>  METHOD: Shows the information window </summary>
         private void ConcatComparator(object e, EventArgs j)
         {
-            WrapperBroadcasterSpec infoForm = new WrapperBroadcasterSpec();
+            InfoWindow infoForm = new InfoWindow();
             infoForm.Show();
         }
 

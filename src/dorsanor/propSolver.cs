@@ -54,15 +54,15 @@ namespace dorsanor
         private double SpeedResidual(double speed)
         {
 
-            ParamService estimate;
+            CrouchMethod estimate;
             double thrust = 0.0;
             double resistance = 0.0;
 
             if (!FieldWrapperBridge.QueryWrapper(136))
             {
-                estimate = new ParamService(boat, density, kinViscosity, 0.8, 0d, 55d, 170d);
+                estimate = new CrouchMethod(boat, density, kinViscosity, 0.8, 0d, 55d, 170d);
                 thrust = boat.propeller.thrust(boat, gratio, boat.engine.maxRpm, speed, diameter, pitch, dar);
-                resistance = estimate.EnableComparator(speed).poolDispatcher / boat.engine.num_of_engines;
+                resistance = estimate.Calculate(speed).poolDispatcher / boat.engine.num_of_engines;
             }
 
             double residual = thrust - resistance;

@@ -13,7 +13,7 @@ namespace dorsanor.Tests
         // so that Savitsky's moment balance comes down to lcp = lcg
         private static Boat Planing() => new Boat { units = FieldWrapperBridge.CountWrapper(11556), lwl = 30, bwl = 9, draught = 1.5, bc = 9, beta = 15, chine_length = 28, ap = 220, disp = 15000, lcg = 11, vcg = 0.60289, vce = 0.60289 };
 
-        // round-bilge boat inside ObserverDispatcher's ranges: L / V^0.33 = 5.45, L / B = 4, At / Ax = 0.5, ie = 15 deg
+        // round-bilge boat inside TransomSternMethod's ranges: L / V^0.33 = 5.45, L / B = 4, At / Ax = 0.5, ie = 15 deg
         private static Boat RoundBilge() => new Boat { units = FieldWrapperBridge.CountWrapper(11556), lwl = 40, bwl = 10, draught = 2.5, at = 8.1, ax = 16.25, ie = 15, disp = 26900 };
 
         // the row of a method, constructed and called as PatchComparator does
@@ -21,14 +21,14 @@ namespace dorsanor.Tests
         {
             switch (method)
             {
-                case 1: return new FacadeAuthenticationConsumer(Planing(), Density, Viscosity, Allowance, 1, 0, 0, 55, false).AddComparator(speed);
-                case 2: return new FacadeAuthenticationConsumer(Planing(), Density, Viscosity, Allowance, 1, 0, 0, 55, true).AddComparator(speed);
-                case 3: return new ObserverDispatcher(RoundBilge(), Density, Viscosity, Allowance, 0, 0, 55).InitComparator(speed);
-                case 4: return new ServiceDispatcher(Planing(), Density, Viscosity, Allowance, 0, 0, 55, false).StopComparator(speed);
-                case 5: return new ServiceDispatcher(Planing(), Density, Viscosity, Allowance, 0, 0, 55, true).StopComparator(speed);
-                case 6: return new ConfigInfoTask(RoundBilge(), Density, Viscosity, Allowance, 0, 0, 55).FillComparator(speed);
-                case 7: return new ParamService(Planing(), Density, Viscosity, 0, 0, 55, 170).EnableComparator(speed);
-                default: return new DispatcherBroadcasterSpec(Planing(), Density, Viscosity, 0, 0, 55).FindWrapper(speed);
+                case 1: return new SavitskyMethod(Planing(), Density, Viscosity, Allowance, 1, 0, 0, 55, false).Calculate(speed);
+                case 2: return new SavitskyMethod(Planing(), Density, Viscosity, Allowance, 1, 0, 0, 55, true).Calculate(speed);
+                case 3: return new TransomSternMethod(RoundBilge(), Density, Viscosity, Allowance, 0, 0, 55).Calculate(speed);
+                case 4: return new SavitskyShortMethod(Planing(), Density, Viscosity, Allowance, 0, 0, 55, false).Calculate(speed);
+                case 5: return new SavitskyShortMethod(Planing(), Density, Viscosity, Allowance, 0, 0, 55, true).Calculate(speed);
+                case 6: return new HoltropMennenMethod(RoundBilge(), Density, Viscosity, Allowance, 0, 0, 55).Calculate(speed);
+                case 7: return new CrouchMethod(Planing(), Density, Viscosity, 0, 0, 55, 170).Calculate(speed);
+                default: return new GerrMethod(Planing(), Density, Viscosity, 0, 0, 55).Calculate(speed);
             }
         }
 
@@ -65,7 +65,7 @@ namespace dorsanor.Tests
         public void SiBoatGivesTheRowInKilonewtonsAndKilowatts()
         {
             Boat si = new Boat { units = FieldWrapperBridge.CountWrapper(474), lwl = 9.144, bc = 2.7432, beta = 15, chine_length = 8.5344, ap = 20.439, disp = 66.723, lcg = 3.3528 };
-            PrinterWrapperBridge row = new ServiceDispatcher(si, 1025.9, 1.1907E-6, Allowance, 0, 0, 55, false).StopComparator(30);
+            PrinterWrapperBridge row = new SavitskyShortMethod(si, 1025.9, 1.1907E-6, Allowance, 0, 0, 55, false).Calculate(30);
 
             Assert.Equal(2191.0 * 0.004448, row.poolDispatcher, 2191.0 * 0.004448 * 0.002);
             Assert.Equal(201.71 * 0.7457, row.testDispatcher, 201.71 * 0.7457 * 0.002);

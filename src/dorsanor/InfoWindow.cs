@@ -6,9 +6,9 @@ using dorsanor.Stubs;
 namespace dorsanor
 {
     /// <summary> The information window: the licence information the runtime holds </summary>
-    internal class WrapperBroadcasterSpec : Form
+    internal class InfoWindow : Form
     {
-        public WrapperBroadcasterSpec()
+        public InfoWindow()
         {
             OrderParams licence = SingletonParamsStub.ListParams();
             Text = Application.ProductName;

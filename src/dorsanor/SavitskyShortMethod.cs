@@ -12,7 +12,7 @@ namespace dorsanor
     // D.L. Blount, "Resistance tests of a systematic series of planing hull forms", SNAME Transactions 71, 1963). The upper estimate
     // is the larger resistance of the two, the lower one the smaller. Savitsky's ranges: 0.6 <= Cv <= 13, lambda < 4, trim 2 to 15
     // degrees, planing (Froude number on volume from 1), and the wetted length within the chine length.
-    internal class ServiceDispatcher
+    internal class SavitskyShortMethod
     {
         private double gravity;
         private Boat boat;
@@ -33,7 +33,7 @@ namespace dorsanor
         private double deadrise;
         private double windageArea;
 
-        public ServiceDispatcher(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, bool lower)
+        public SavitskyShortMethod(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, bool lower)
         {
             UsCustomary us = new UsCustomary(boat.units);
 
@@ -58,7 +58,7 @@ namespace dorsanor
         }
 
         // upper or lower estimate of the planing hull's resistance and power
-        public PrinterWrapperBridge StopComparator(double speed)
+        public PrinterWrapperBridge Calculate(double speed)
         {
             double velocity = 1.68781 * speed; // speed in ft/s
             double lengthFroude = velocity / Math.Sqrt(gravity * length);

@@ -9,7 +9,7 @@ namespace dorsanor
     // length Froude number of 0.4, the high-speed one from 0.55, interpolated between), transom resistance and the correlation
     // allowance given. No bulb, a normal stern; the boat has no lcb nor waterplane coefficient, so lcb is taken at amidships and
     // Cwp = (1 + 2 Cb) / 3 (Schneekluth). Within the method's data: 0.55 <= Cp <= 0.85 and 3.9 <= L/B <= 9.5.
-    internal class ConfigInfoTask
+    internal class HoltropMennenMethod
     {
         private double gravity;
         private Boat boat;
@@ -30,7 +30,7 @@ namespace dorsanor
         private double waterplane;
         private double windageArea;
 
-        public ConfigInfoTask(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
+        public HoltropMennenMethod(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
         {
             UsCustomary us = new UsCustomary(boat.units);
 
@@ -55,7 +55,7 @@ namespace dorsanor
         }
 
         // hull resistance and power estimate
-        public PrinterWrapperBridge FillComparator(double speed)
+        public PrinterWrapperBridge Calculate(double speed)
         {
             double velocity = 1.68781 * speed; // speed in ft/s
             double lengthFroude = velocity / Math.Sqrt(gravity * length);

@@ -3,7 +3,7 @@ using System;
 
 namespace dorsanor
 {
-    internal class ObserverDispatcher
+    internal class TransomSternMethod
     {
         private double gravity;
         private Boat boat;
@@ -27,7 +27,7 @@ namespace dorsanor
         private double correlationAllowance;
         private double draft;
 
-        public ObserverDispatcher(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
+        public TransomSternMethod(Boat boat, double waterDensity, double kinematicViscosity, double correlationAllowance, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
         {
             UsCustomary us = new UsCustomary(boat.units);
 
@@ -55,7 +55,7 @@ namespace dorsanor
         }
 
         // hull resistance and power estimate
-        public PrinterWrapperBridge InitComparator(double speed)
+        public PrinterWrapperBridge Calculate(double speed)
         {
 
             double velocity = 1.68781 * speed; // speed in ft/s

@@ -7,7 +7,7 @@ namespace dorsanor
     // = 10.665 / (lb / shp)^(1/3), so shp = lb x (SL / 10.665)^3, SL = knots / sqrt(lwl in ft). The hull resistance is the effective
     // part of that power (shp x propulsive efficiency / speed). Valid up to the highest speed/length ratio of such a hull that Gerr
     // gives, 8.26 / DL^0.311, DL being the displacement/length ratio, long tons / (0.01 lwl)^3.
-    internal class DispatcherBroadcasterSpec
+    internal class GerrMethod
     {
         private double gravity;
         private Boat boat;
@@ -19,7 +19,7 @@ namespace dorsanor
         private double volume;
         private double windageArea;
 
-        public DispatcherBroadcasterSpec(Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
+        public GerrMethod(Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency)
         {
             UsCustomary us = new UsCustomary(boat.units);
 
@@ -35,7 +35,7 @@ namespace dorsanor
         }
 
         // hull resistance and power estimate
-        public PrinterWrapperBridge FindWrapper(double speed)
+        public PrinterWrapperBridge Calculate(double speed)
         {
             double velocity = 1.68781 * speed; // speed in ft/s
             double lengthFroude = velocity / Math.Sqrt(gravity * length);

@@ -8,7 +8,7 @@ namespace dorsanor
     // passenger vessels, 190 high-speed runabouts and very light high-speed cruisers, 210 race boats, 220 three-point hydroplanes,
     // 230 stepped hydroplanes. The hull resistance is the effective part of that power (shp x propulsive efficiency / speed).
     // Planing speeds only (Froude number on volume from 1), and a constant inside the table.
-    internal class ParamService
+    internal class CrouchMethod
     {
         private double gravity;
         private Boat boat;
@@ -21,7 +21,7 @@ namespace dorsanor
         private double volume;
         private double windageArea;
 
-        public ParamService(Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, double filterValue)
+        public CrouchMethod(Boat boat, double waterDensity, double kinematicViscosity, double airDragCoefficient, double resistanceMargin, double propulsiveEfficiency, double crouchConstant)
         {
             UsCustomary us = new UsCustomary(boat.units);
 
@@ -29,7 +29,7 @@ namespace dorsanor
             this.airDragCoefficient = airDragCoefficient;
             this.resistanceMargin = resistanceMargin;
             this.propulsiveEfficiency = propulsiveEfficiency;
-            crouchConstant = filterValue;
+            this.crouchConstant = crouchConstant;
             gravity = 32.174;
             length = boat.lwl * us.length;
             displacement = boat.disp * us.force;
@@ -38,7 +38,7 @@ namespace dorsanor
         }
 
         // hull resistance and power estimate
-        public PrinterWrapperBridge EnableComparator(double speed)
+        public PrinterWrapperBridge Calculate(double speed)
         {
             double velocity = 1.68781 * speed; // speed in ft/s
             double lengthFroude = velocity / Math.Sqrt(gravity * length);

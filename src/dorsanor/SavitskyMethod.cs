@@ -7,7 +7,7 @@ namespace dorsanor
     /// <summary>
     /// Computes the resistance and powering of the hull for a given speed.
     /// </summary>
-    internal class FacadeAuthenticationConsumer
+    internal class SavitskyMethod
     {
         private Boat _boat;
         private double _waterDensity, _viscosity, _correlationAllowance, _correctionFactor, _airDragCoefficient, _marginPercent, _propulsiveEfficiency;
@@ -20,7 +20,7 @@ namespace dorsanor
         private Strut _strut;
         private Trimtab _trimTab;
 
-        public FacadeAuthenticationConsumer(Boat boat, double waterDensity, double viscosity, double correlationAllowance, double correctionFactor, double airDragCoefficient, double marginPercent, double propulsiveEfficiency, bool applyCorrection)
+        public SavitskyMethod(Boat boat, double waterDensity, double viscosity, double correlationAllowance, double correctionFactor, double airDragCoefficient, double marginPercent, double propulsiveEfficiency, bool applyCorrection)
         {
             UsCustomary us = new UsCustomary(boat.units);
 
@@ -52,7 +52,7 @@ namespace dorsanor
             _trimTab = boat.trim_tabs;
         }
 
-        public PrinterWrapperBridge AddComparator(double speed)
+        public PrinterWrapperBridge Calculate(double speed)
         {
             double speedFps = 1.68781 * speed;
             double lengthFroude = speedFps / Math.Sqrt(_gravity * _length);
