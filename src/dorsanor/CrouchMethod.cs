@@ -38,7 +38,7 @@ namespace dorsanor
         }
 
         // hull resistance and power estimate
-        public PrinterWrapperBridge Calculate(double speed)
+        public ResultRow Calculate(double speed)
         {
             double velocity = 1.68781 * speed; // speed in ft/s
             double lengthFroude = velocity / Math.Sqrt(gravity * length);
@@ -52,7 +52,7 @@ namespace dorsanor
             double hullResistance = shaftHp * propulsiveEfficiency / 100 * 550 / velocity;
             resResult result = warnings == "" ? resResult.Hull(hullResistance, double.NaN, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, double.NaN, double.NaN, warnings) : resResult.Failed(warnings);
 
-            return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
+            return new ResultRow(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
         }
     }
 }

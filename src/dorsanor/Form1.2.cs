@@ -71,14 +71,14 @@ namespace dorsanor
                 points[i] = points[i - 1] + step;
             }
 
-            @ref = new PrinterWrapperBridge[count];
-            m_Repository = new PrinterWrapperBridge[count];
-            value = new PrinterWrapperBridge[count];
-            predicate = new PrinterWrapperBridge[count];
-            _Dic = new PrinterWrapperBridge[count];
-            m_Listener = new PrinterWrapperBridge[count];
-            attribute = new PrinterWrapperBridge[count];
-            m_Code = new PrinterWrapperBridge[count];
+            @ref = new ResultRow[count];
+            m_Repository = new ResultRow[count];
+            value = new ResultRow[count];
+            predicate = new ResultRow[count];
+            _Dic = new ResultRow[count];
+            m_Listener = new ResultRow[count];
+            attribute = new ResultRow[count];
+            m_Code = new ResultRow[count];
 
             if (_SchemaDispatcher.CheckedItems.Count == 0)
             {
@@ -374,7 +374,7 @@ namespace dorsanor
 
                         if (@ref[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(@ref[i].objectDispatcher, @ref[i]._AnnotationDispatcher, @ref[i].m_HelperDispatcher, @ref[i]._InvocationDispatcher, @ref[i].m_AccountDispatcher, @ref[i]._ConfigDispatcher, @ref[i].importerDispatcher, @ref[i].poolDispatcher, @ref[i].testDispatcher, @ref[i].configurationDispatcher, @ref[i]._ResolverDispatcher, @ref[i].reponseDispatcher, @ref[i]._RecordDispatcher, @ref[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(@ref[i].speed, @ref[i].length_froude, @ref[i].volume_froude, @ref[i].bare_hull_res, @ref[i].appendage_res, @ref[i].air_drag, @ref[i].margin_res, @ref[i].total_res, @ref[i].effective_power, @ref[i].shaft_power, @ref[i].engine_power, @ref[i].beam_froude, @ref[i].trim, @ref[i].comments);
                         }
 
                     }
@@ -388,7 +388,7 @@ namespace dorsanor
 
                         if (m_Repository[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(m_Repository[i].objectDispatcher, m_Repository[i]._AnnotationDispatcher, m_Repository[i].m_HelperDispatcher, m_Repository[i]._InvocationDispatcher, m_Repository[i].m_AccountDispatcher, m_Repository[i]._ConfigDispatcher, m_Repository[i].importerDispatcher, m_Repository[i].poolDispatcher, m_Repository[i].testDispatcher, m_Repository[i].configurationDispatcher, m_Repository[i]._ResolverDispatcher, m_Repository[i].reponseDispatcher, m_Repository[i]._RecordDispatcher, m_Repository[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(m_Repository[i].speed, m_Repository[i].length_froude, m_Repository[i].volume_froude, m_Repository[i].bare_hull_res, m_Repository[i].appendage_res, m_Repository[i].air_drag, m_Repository[i].margin_res, m_Repository[i].total_res, m_Repository[i].effective_power, m_Repository[i].shaft_power, m_Repository[i].engine_power, m_Repository[i].beam_froude, m_Repository[i].trim, m_Repository[i].comments);
                         }
 
                     }
@@ -402,7 +402,7 @@ namespace dorsanor
 
                         if (predicate[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(predicate[i].objectDispatcher, predicate[i]._AnnotationDispatcher, predicate[i].m_HelperDispatcher, predicate[i]._InvocationDispatcher, predicate[i].m_AccountDispatcher, predicate[i]._ConfigDispatcher, predicate[i].importerDispatcher, predicate[i].poolDispatcher, predicate[i].testDispatcher, predicate[i].configurationDispatcher, predicate[i]._ResolverDispatcher, predicate[i].reponseDispatcher, predicate[i]._RecordDispatcher, predicate[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(predicate[i].speed, predicate[i].length_froude, predicate[i].volume_froude, predicate[i].bare_hull_res, predicate[i].appendage_res, predicate[i].air_drag, predicate[i].margin_res, predicate[i].total_res, predicate[i].effective_power, predicate[i].shaft_power, predicate[i].engine_power, predicate[i].beam_froude, predicate[i].trim, predicate[i].comments);
                         }
 
                     }
@@ -415,7 +415,7 @@ namespace dorsanor
 
                         if (_Dic[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(_Dic[i].objectDispatcher, _Dic[i]._AnnotationDispatcher, _Dic[i].m_HelperDispatcher, _Dic[i]._InvocationDispatcher, _Dic[i].m_AccountDispatcher, _Dic[i]._ConfigDispatcher, _Dic[i].importerDispatcher, _Dic[i].poolDispatcher, _Dic[i].testDispatcher, _Dic[i].configurationDispatcher, _Dic[i]._ResolverDispatcher, _Dic[i].reponseDispatcher, _Dic[i]._RecordDispatcher, _Dic[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(_Dic[i].speed, _Dic[i].length_froude, _Dic[i].volume_froude, _Dic[i].bare_hull_res, _Dic[i].appendage_res, _Dic[i].air_drag, _Dic[i].margin_res, _Dic[i].total_res, _Dic[i].effective_power, _Dic[i].shaft_power, _Dic[i].engine_power, _Dic[i].beam_froude, _Dic[i].trim, _Dic[i].comments);
                         }
 
                     }
@@ -428,7 +428,7 @@ namespace dorsanor
 
                         if (value[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(value[i].objectDispatcher, value[i]._AnnotationDispatcher, value[i].m_HelperDispatcher, value[i]._InvocationDispatcher, value[i].m_AccountDispatcher, value[i]._ConfigDispatcher, value[i].importerDispatcher, value[i].poolDispatcher, value[i].testDispatcher, value[i].configurationDispatcher, value[i]._ResolverDispatcher, value[i].reponseDispatcher, value[i]._RecordDispatcher, value[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(value[i].speed, value[i].length_froude, value[i].volume_froude, value[i].bare_hull_res, value[i].appendage_res, value[i].air_drag, value[i].margin_res, value[i].total_res, value[i].effective_power, value[i].shaft_power, value[i].engine_power, value[i].beam_froude, value[i].trim, value[i].comments);
                         }
 
                     }
@@ -442,7 +442,7 @@ namespace dorsanor
 
                         if (m_Listener[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(m_Listener[i].objectDispatcher, m_Listener[i]._AnnotationDispatcher, m_Listener[i].m_HelperDispatcher, m_Listener[i]._InvocationDispatcher, m_Listener[i].m_AccountDispatcher, m_Listener[i]._ConfigDispatcher, m_Listener[i].importerDispatcher, m_Listener[i].poolDispatcher, m_Listener[i].testDispatcher, m_Listener[i].configurationDispatcher, m_Listener[i]._ResolverDispatcher, m_Listener[i].reponseDispatcher, m_Listener[i]._RecordDispatcher, m_Listener[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(m_Listener[i].speed, m_Listener[i].length_froude, m_Listener[i].volume_froude, m_Listener[i].bare_hull_res, m_Listener[i].appendage_res, m_Listener[i].air_drag, m_Listener[i].margin_res, m_Listener[i].total_res, m_Listener[i].effective_power, m_Listener[i].shaft_power, m_Listener[i].engine_power, m_Listener[i].beam_froude, m_Listener[i].trim, m_Listener[i].comments);
                         }
 
                     }
@@ -456,7 +456,7 @@ namespace dorsanor
 
                         if (attribute[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(attribute[i].objectDispatcher, attribute[i]._AnnotationDispatcher, attribute[i].m_HelperDispatcher, attribute[i]._InvocationDispatcher, attribute[i].m_AccountDispatcher, attribute[i]._ConfigDispatcher, attribute[i].importerDispatcher, attribute[i].poolDispatcher, attribute[i].testDispatcher, attribute[i].configurationDispatcher, attribute[i]._ResolverDispatcher, attribute[i].reponseDispatcher, attribute[i]._RecordDispatcher, attribute[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(attribute[i].speed, attribute[i].length_froude, attribute[i].volume_froude, attribute[i].bare_hull_res, attribute[i].appendage_res, attribute[i].air_drag, attribute[i].margin_res, attribute[i].total_res, attribute[i].effective_power, attribute[i].shaft_power, attribute[i].engine_power, attribute[i].beam_froude, attribute[i].trim, attribute[i].comments);
                         }
 
                     }
@@ -470,7 +470,7 @@ namespace dorsanor
                     {
                         if (m_Code[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(m_Code[i].objectDispatcher, m_Code[i]._AnnotationDispatcher, m_Code[i].m_HelperDispatcher, m_Code[i]._InvocationDispatcher, m_Code[i].m_AccountDispatcher, m_Code[i]._ConfigDispatcher, m_Code[i].importerDispatcher, m_Code[i].poolDispatcher, m_Code[i].testDispatcher, m_Code[i].configurationDispatcher, m_Code[i]._ResolverDispatcher, m_Code[i].reponseDispatcher, m_Code[i]._RecordDispatcher, m_Code[i].classDispatcher);
+                            m_RuleWrapper.Rows.Add(m_Code[i].speed, m_Code[i].length_froude, m_Code[i].volume_froude, m_Code[i].bare_hull_res, m_Code[i].appendage_res, m_Code[i].air_drag, m_Code[i].margin_res, m_Code[i].total_res, m_Code[i].effective_power, m_Code[i].shaft_power, m_Code[i].engine_power, m_Code[i].beam_froude, m_Code[i].trim, m_Code[i].comments);
                         }
                     }
 

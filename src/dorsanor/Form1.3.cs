@@ -576,29 +576,29 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Writes one delimited line per result row that is set </summary>
-        private static void AppendResultRows(StringBuilder stringBuilder, string separator, PrinterWrapperBridge[] rows)
+        private static void AppendResultRows(StringBuilder stringBuilder, string separator, ResultRow[] rows)
         {
-            foreach (PrinterWrapperBridge row in rows)
+            foreach (ResultRow row in rows)
             {
                 if (row == null)
                     continue;
 
                 string[] cells = new string[]
                 {
-                    row.objectDispatcher.ToString(),
-                    row._AnnotationDispatcher.ToString(),
-                    row.m_HelperDispatcher.ToString(),
-                    row._InvocationDispatcher.ToString(),
-                    row.m_AccountDispatcher.ToString(),
-                    row._ConfigDispatcher.ToString(),
-                    row.importerDispatcher.ToString(),
-                    row.poolDispatcher.ToString(),
-                    row.testDispatcher.ToString(),
-                    row.configurationDispatcher.ToString(),
-                    row._ResolverDispatcher.ToString(),
-                    row.reponseDispatcher.ToString(),
-                    row._RecordDispatcher.ToString(),
-                    row.classDispatcher,
+                    row.speed.ToString(),
+                    row.length_froude.ToString(),
+                    row.volume_froude.ToString(),
+                    row.bare_hull_res.ToString(),
+                    row.appendage_res.ToString(),
+                    row.air_drag.ToString(),
+                    row.margin_res.ToString(),
+                    row.total_res.ToString(),
+                    row.effective_power.ToString(),
+                    row.shaft_power.ToString(),
+                    row.engine_power.ToString(),
+                    row.beam_froude.ToString(),
+                    row.trim.ToString(),
+                    row.comments,
                 };
 
                 stringBuilder.AppendLine(string.Join(separator, cells));

@@ -34,7 +34,7 @@ namespace dorsanor
             m_HelperWrapper.ChartAreas[0].AxisX.Title = FieldWrapperBridge.CountWrapper(3094);
             m_HelperWrapper.ChartAreas[0].AxisY.Title = comboBox2.Text + " " + (force ? label71.Text : label70.Text);
 
-            PrinterWrapperBridge[][] results = { @ref, m_Repository, value, predicate, _Dic, m_Listener, attribute, m_Code };
+            ResultRow[][] results = { @ref, m_Repository, value, predicate, _Dic, m_Listener, attribute, m_Code };
             for (int m = 0; m < MethodIds.Length; m++)
             {
                 if (results[m] == null || !checkedListBox1.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(MethodIds[m])))
@@ -42,16 +42,16 @@ namespace dorsanor
 
                 Series series = m_HelperWrapper.Series.Add(FieldWrapperBridge.CountWrapper(MethodIds[m]));
                 series.ChartType = SeriesChartType.Line;
-                foreach (PrinterWrapperBridge row in results[m])
+                foreach (ResultRow row in results[m])
                 {
                     if (row == null)
                         continue;
-                    double y = force ? row.poolDispatcher
-                        : comboBox2.Text == FieldWrapperBridge.CountWrapper(2048) ? row.testDispatcher
-                        : comboBox2.Text == FieldWrapperBridge.CountWrapper(2082) ? row.configurationDispatcher
-                        : row._ResolverDispatcher;
+                    double y = force ? row.total_res
+                        : comboBox2.Text == FieldWrapperBridge.CountWrapper(2048) ? row.effective_power
+                        : comboBox2.Text == FieldWrapperBridge.CountWrapper(2082) ? row.shaft_power
+                        : row.engine_power;
                     if (!double.IsNaN(y) && !double.IsInfinity(y))
-                        series.Points.AddXY(row.objectDispatcher, y);
+                        series.Points.AddXY(row.speed, y);
                 }
             }
             m_HelperWrapper.Invalidate();

@@ -9,21 +9,21 @@ namespace dorsanor
     {
         private Boat _Request;
 
-        private PrinterWrapperBridge[] @ref;
+        private ResultRow[] @ref;
 
-        private PrinterWrapperBridge[] m_Repository;
+        private ResultRow[] m_Repository;
 
-        private PrinterWrapperBridge[] value;
+        private ResultRow[] value;
 
-        private PrinterWrapperBridge[] predicate;
+        private ResultRow[] predicate;
 
-        private PrinterWrapperBridge[] _Dic;
+        private ResultRow[] _Dic;
 
-        private PrinterWrapperBridge[] m_Listener;
+        private ResultRow[] m_Listener;
 
-        private PrinterWrapperBridge[] attribute;
+        private ResultRow[] attribute;
 
-        private PrinterWrapperBridge[] m_Code;
+        private ResultRow[] m_Code;
 
         private bool _State;
 

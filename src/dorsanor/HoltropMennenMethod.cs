@@ -55,7 +55,7 @@ namespace dorsanor
         }
 
         // hull resistance and power estimate
-        public PrinterWrapperBridge Calculate(double speed)
+        public ResultRow Calculate(double speed)
         {
             double velocity = 1.68781 * speed; // speed in ft/s
             double lengthFroude = velocity / Math.Sqrt(gravity * length);
@@ -92,7 +92,7 @@ namespace dorsanor
                 result = resResult.Hull(hullResistance, friction, windageArea, airDragCoefficient, resistanceMargin, velocity, propulsiveEfficiency, double.NaN, double.NaN, warnings);
             }
 
-            return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
+            return new ResultRow(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
         }
 
         // wave resistance in lbf: Holtrop's formula for low speeds, or (fast) for length Froude numbers from 0.55

@@ -52,7 +52,7 @@ namespace dorsanor
             _trimTab = boat.trim_tabs;
         }
 
-        public PrinterWrapperBridge Calculate(double speed)
+        public ResultRow Calculate(double speed)
         {
             double speedFps = 1.68781 * speed;
             double lengthFroude = speedFps / Math.Sqrt(_gravity * _length);
@@ -86,7 +86,7 @@ namespace dorsanor
                 if (beamFroude >= 0.5 && beamFroude <= 1.5) comments = FieldWrapperBridge.CountWrapper(14990); else comments = FieldWrapperBridge.CountWrapper(15034);
                 
                 res.comments += comments;
-                return new PrinterWrapperBridge(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
+                return new ResultRow(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
             }
             else
             {
@@ -111,7 +111,7 @@ namespace dorsanor
                 res.shaft_power = double.NaN;
 
                 res.comments += comments;
-                return new PrinterWrapperBridge(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
+                return new ResultRow(res, _boat.units, speed, lengthFroude, volumeFroude, beamFroude, _boat.drive_loss);
             }
         }
 

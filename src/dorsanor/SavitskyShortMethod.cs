@@ -58,7 +58,7 @@ namespace dorsanor
         }
 
         // upper or lower estimate of the planing hull's resistance and power
-        public PrinterWrapperBridge Calculate(double speed)
+        public ResultRow Calculate(double speed)
         {
             double velocity = 1.68781 * speed; // speed in ft/s
             double lengthFroude = velocity / Math.Sqrt(gravity * length);
@@ -74,7 +74,7 @@ namespace dorsanor
                 result = resResult.Failed(widest.comments + mean.comments);
             }
 
-            return new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, velocity / Math.Sqrt(gravity * (widestRow ? chineBeam : meanBeam)), boat.drive_loss);
+            return new ResultRow(result, boat.units, speed, lengthFroude, volumeFroude, velocity / Math.Sqrt(gravity * (widestRow ? chineBeam : meanBeam)), boat.drive_loss);
         }
 
         // Savitsky's equations with the beam given; a row of NaN with the comments out of range

@@ -55,7 +55,7 @@ namespace dorsanor
         }
 
         // hull resistance and power estimate
-        public PrinterWrapperBridge Calculate(double speed)
+        public ResultRow Calculate(double speed)
         {
 
             double velocity = 1.68781 * speed; // speed in ft/s
@@ -184,14 +184,14 @@ namespace dorsanor
                 double shaftHp = effectiveHp / (propulsiveEfficiency / 100);
                 resResult result = new resResult(double.NaN, hullResistance, rudderDrag, strutDrag, shaftDrag, trimtabDrag, double.NaN, appendageDrag, airDrag, margin, totalResistance, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, effectiveHp, shaftHp, warnings);
 
-                PrinterWrapperBridge output = new PrinterWrapperBridge(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
+                ResultRow output = new ResultRow(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
                 return output;
             }
 
             // leave if boundaries not respected
 
             resResult failed = new resResult(double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, warnings);
-            PrinterWrapperBridge failedOutput = new PrinterWrapperBridge(failed, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
+            ResultRow failedOutput = new ResultRow(failed, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
             return failedOutput;
         }
 

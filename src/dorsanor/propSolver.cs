@@ -62,7 +62,7 @@ namespace dorsanor
             {
                 estimate = new CrouchMethod(boat, density, kinViscosity, 0.8, 0d, 55d, 170d);
                 thrust = boat.propeller.thrust(boat, gratio, boat.engine.maxRpm, speed, diameter, pitch, dar);
-                resistance = estimate.Calculate(speed).poolDispatcher / boat.engine.num_of_engines;
+                resistance = estimate.Calculate(speed).total_res / boat.engine.num_of_engines;
             }
 
             double residual = thrust - resistance;

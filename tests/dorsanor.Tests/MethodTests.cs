@@ -17,7 +17,7 @@ namespace dorsanor.Tests
         private static Boat RoundBilge() => new Boat { units = FieldWrapperBridge.CountWrapper(11556), lwl = 40, bwl = 10, draught = 2.5, at = 8.1, ax = 16.25, ie = 15, disp = 26900 };
 
         // the row of a method, constructed and called as PatchComparator does
-        private static PrinterWrapperBridge Row(int method, double speed)
+        private static ResultRow Row(int method, double speed)
         {
             switch (method)
             {
@@ -53,10 +53,10 @@ namespace dorsanor.Tests
         [InlineData(8, 5, 7, 337.2)]
         public void ResistanceRisesWithSpeedAndMatchesTheHandValue(int method, double low, double high, double expected)
         {
-            PrinterWrapperBridge slow = Row(method, low);
+            ResultRow slow = Row(method, low);
 
-            Assert.Equal(expected, slow.poolDispatcher, expected * 0.002);
-            Assert.True(Row(method, high).poolDispatcher > slow.poolDispatcher);
+            Assert.Equal(expected, slow.total_res, expected * 0.002);
+            Assert.True(Row(method, high).total_res > slow.total_res);
         }
 
         // the upper estimate (4) at 30 kn of the planing boat in SI (m, m^2, kN, kg/m^3, m^2/s): the U.S. row's 2191.0 lbf in kN, its
@@ -65,20 +65,20 @@ namespace dorsanor.Tests
         public void SiBoatGivesTheRowInKilonewtonsAndKilowatts()
         {
             Boat si = new Boat { units = FieldWrapperBridge.CountWrapper(474), lwl = 9.144, bc = 2.7432, beta = 15, chine_length = 8.5344, ap = 20.439, disp = 66.723, lcg = 3.3528 };
-            PrinterWrapperBridge row = new SavitskyShortMethod(si, 1025.9, 1.1907E-6, Allowance, 0, 0, 55, false).Calculate(30);
+            ResultRow row = new SavitskyShortMethod(si, 1025.9, 1.1907E-6, Allowance, 0, 0, 55, false).Calculate(30);
 
-            Assert.Equal(2191.0 * 0.004448, row.poolDispatcher, 2191.0 * 0.004448 * 0.002);
-            Assert.Equal(201.71 * 0.7457, row.testDispatcher, 201.71 * 0.7457 * 0.002);
-            Assert.Equal(3.185, row.reponseDispatcher, 0.001);
+            Assert.Equal(2191.0 * 0.004448, row.total_res, 2191.0 * 0.004448 * 0.002);
+            Assert.Equal(201.71 * 0.7457, row.effective_power, 201.71 * 0.7457 * 0.002);
+            Assert.Equal(3.185, row.beam_froude, 0.001);
         }
 
         [Fact]
         public void BelowPlaningSpeedGivesNaNRowWithComments()
         {
-            PrinterWrapperBridge row = Row(4, 8); // Fn on volume 0.97
+            ResultRow row = Row(4, 8); // Fn on volume 0.97
 
-            Assert.True(double.IsNaN(row.poolDispatcher) && double.IsNaN(row.configurationDispatcher) && double.IsNaN(row._RecordDispatcher));
-            Assert.Contains(FieldWrapperBridge.CountWrapper(14676), row.classDispatcher);
+            Assert.True(double.IsNaN(row.total_res) && double.IsNaN(row.shaft_power) && double.IsNaN(row.trim));
+            Assert.Contains(FieldWrapperBridge.CountWrapper(14676), row.comments);
         }
     }
 }

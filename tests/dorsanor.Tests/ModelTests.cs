@@ -45,7 +45,7 @@ namespace dorsanor.Tests
             solver.solve(1.0, 1.2, 0.5, 2.0);
             Assert.Null(solver.error);
             double thrust = boat.propeller.thrust(boat, 2.0, 5000, solver.speed, 1.0, 1.2, 0.5);
-            double resistance = new CrouchMethod(boat, 1.9905, 1.2791E-05, 0.8, 0, 55, 170).Calculate(solver.speed).poolDispatcher;
+            double resistance = new CrouchMethod(boat, 1.9905, 1.2791E-05, 0.8, 0, 55, 170).Calculate(solver.speed).total_res;
             Assert.Equal(resistance, thrust, 0);
 
             // a propeller too small to push the boat at any speed of the range: no root, the error is kept

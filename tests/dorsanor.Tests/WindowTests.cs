@@ -64,7 +64,7 @@ namespace dorsanor.Tests
         {
             Calculate("30");
             StringBuilder file = new StringBuilder();
-            typeof(Form1).GetMethod("AppendResultRows", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { file, ";", Get<PrinterWrapperBridge[]>("value") });
+            typeof(Form1).GetMethod("AppendResultRows", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { file, ";", Get<ResultRow[]>("value") });
 
             string[] lines = file.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             Assert.Equal(5, lines.Length);
@@ -80,10 +80,10 @@ namespace dorsanor.Tests
             Get<CheckedListBox>("checkedListBox1").SetItemChecked(2, true);
             Get<ComboBox>("comboBox2").SelectedIndex = 1;
             Chart chart = Get<Chart>("m_HelperWrapper");
-            PrinterWrapperBridge[] rows = Get<PrinterWrapperBridge[]>("value");
+            ResultRow[] rows = Get<ResultRow[]>("value");
 
             Assert.Single(chart.Series);
-            Assert.Equal(rows[3].testDispatcher, chart.Series[0].Points[3].YValues[0]);
+            Assert.Equal(rows[3].effective_power, chart.Series[0].Points[3].YValues[0]);
         }
 
         [Fact]
