@@ -18,46 +18,46 @@ namespace dorsanor
             }
             AwakeComparator();
             int count;
-            Int32.TryParse(m_TaskDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out count);
+            Int32.TryParse(speedCountTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out count);
             count = Math.Max(count, 0); // no point count, no points
             double first;
-            Double.TryParse(_InfoDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out first);
+            Double.TryParse(firstSpeedTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out first);
 
             double last;
-            Double.TryParse(_MapperDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out last);
+            Double.TryParse(lastSpeedTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out last);
 
             double pageValue;
-            Double.TryParse(_Page.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out pageValue);
+            Double.TryParse(densityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out pageValue);
 
             double getterValue;
-            Double.TryParse(_Getter.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out getterValue);
+            Double.TryParse(viscosityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out getterValue);
 
             double authenticationValue;
-            Double.TryParse(m_AuthenticationDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out authenticationValue);
+            Double.TryParse(marginTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out authenticationValue);
 
             double methodValue;
-            Double.TryParse(_MethodDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out methodValue);
+            Double.TryParse(propulsiveEfficiencyTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out methodValue);
 
             double valValue;
-            Double.TryParse(_ValWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out valValue);
+            Double.TryParse(airDragCoefficientTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out valValue);
 
             double dispatcherValue;
-            Double.TryParse(m_DispatcherDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out dispatcherValue);
+            Double.TryParse(correlationAllowanceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out dispatcherValue);
 
             double algoValue;
-            Double.TryParse(m_Algo.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out algoValue);
+            Double.TryParse(correctionFactorTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out algoValue);
 
             double filterValue;
-            Double.TryParse(m_Filter.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out filterValue);
+            Double.TryParse(crouchConstantTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out filterValue);
 
-            bool checkObjective = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(892));    //obj func
-            bool checkConstraint = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(912));     //con
-            bool checkEqConstraint = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(960));   //eq con
-            bool checkMax = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1000));  //max
-            bool checkMin = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1022)); //min
-            bool checkMinThrust = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1044));     //min thrust
-            bool checkTrimForward = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1068)); //trim forward
-            bool checkTrimBackward = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1084)); //trim backward
+            bool checkObjective = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(892));    //obj func
+            bool checkConstraint = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(912));     //con
+            bool checkEqConstraint = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(960));   //eq con
+            bool checkMax = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1000));  //max
+            bool checkMin = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1022)); //min
+            bool checkMinThrust = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1044));     //min thrust
+            bool checkTrimForward = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1068)); //trim forward
+            bool checkTrimBackward = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1084)); //trim backward
 
 
 
@@ -71,16 +71,16 @@ namespace dorsanor
                 points[i] = points[i - 1] + step;
             }
 
-            @ref = new ResultRow[count];
-            m_Repository = new ResultRow[count];
-            value = new ResultRow[count];
-            predicate = new ResultRow[count];
-            _Dic = new ResultRow[count];
-            m_Listener = new ResultRow[count];
-            attribute = new ResultRow[count];
-            m_Code = new ResultRow[count];
+            savitskyResults = new ResultRow[count];
+            savitskyCorrectedResults = new ResultRow[count];
+            transomSternResults = new ResultRow[count];
+            savitskyUpperResults = new ResultRow[count];
+            savitskyLowerResults = new ResultRow[count];
+            holtropMennenResults = new ResultRow[count];
+            crouchResults = new ResultRow[count];
+            gerrResults = new ResultRow[count];
 
-            if (_SchemaDispatcher.CheckedItems.Count == 0)
+            if (methodsCheckedListBox.CheckedItems.Count == 0)
             {
                 MessageBox.Show(FieldWrapperBridge.CountWrapper(1098));
             }
@@ -91,103 +91,103 @@ namespace dorsanor
 
             if (checkObjective) //objective function
             {
-                SavitskyMethod c = new SavitskyMethod(_Request, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, false);
+                SavitskyMethod c = new SavitskyMethod(boat, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, false);
                 for (int i = 0; i < count; i++)
                 {
 
-                    @ref[i] = c.Calculate(points[i]);
+                    savitskyResults[i] = c.Calculate(points[i]);
                 }
             }
             if (checkConstraint) //constrain
             {
-                SavitskyMethod c = new SavitskyMethod(_Request, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, true);
+                SavitskyMethod c = new SavitskyMethod(boat, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, true);
                 for (int i = 0; i < count; i++)
                 {
 
-                    m_Repository[i] = c.Calculate(points[i]);
+                    savitskyCorrectedResults[i] = c.Calculate(points[i]);
                 }
 
             }
             if (checkMax)
             {
-                SavitskyShortMethod c = new SavitskyShortMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, false);
+                SavitskyShortMethod c = new SavitskyShortMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, false);
                 for (int i = 0; i < count; i++)
                 {
 
-                    predicate[i] = c.Calculate(points[i]);
+                    savitskyUpperResults[i] = c.Calculate(points[i]);
                 }
             }
             if (checkMin)
             {
-                SavitskyShortMethod c = new SavitskyShortMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, true);
+                SavitskyShortMethod c = new SavitskyShortMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, true);
                 for (int i = 0; i < count; i++)
                 {
 
-                    _Dic[i] = c.Calculate(points[i]);
+                    savitskyLowerResults[i] = c.Calculate(points[i]);
                 }
 
             }
             if (checkEqConstraint)
             {
-                TransomSternMethod c = new TransomSternMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
+                TransomSternMethod c = new TransomSternMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    value[i] = c.Calculate(points[i]);
+                    transomSternResults[i] = c.Calculate(points[i]);
                 }
             }
             if (checkMinThrust) //min thrust
             {
-                HoltropMennenMethod c = new HoltropMennenMethod(_Request, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
+                HoltropMennenMethod c = new HoltropMennenMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    m_Listener[i] = c.Calculate(points[i]);
+                    holtropMennenResults[i] = c.Calculate(points[i]);
                 }
 
             }
             if (checkTrimForward) //trim forward
             {
-                CrouchMethod c = new CrouchMethod(_Request, pageValue, getterValue, valValue, authenticationValue, methodValue, filterValue);
+                CrouchMethod c = new CrouchMethod(boat, pageValue, getterValue, valValue, authenticationValue, methodValue, filterValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    attribute[i] = c.Calculate(points[i]);
+                    crouchResults[i] = c.Calculate(points[i]);
                 }
             }
             if (checkTrimBackward) //trim backward
             {
-                GerrMethod c = new GerrMethod(_Request, pageValue, getterValue, valValue, authenticationValue, methodValue);
+                GerrMethod c = new GerrMethod(boat, pageValue, getterValue, valValue, authenticationValue, methodValue);
                 for (int i = 0; i < count; i++)
                 {
 
-                    m_Code[i] = c.Calculate(points[i]);
+                    gerrResults[i] = c.Calculate(points[i]);
                 }
             }
 
 
-            if (m_Definition.Text == FieldWrapperBridge.CountWrapper(474))
+            if (unitsComboBox.Text == FieldWrapperBridge.CountWrapper(474))
             {
-                m_RuleWrapper.Columns[3].HeaderText = FieldWrapperBridge.CountWrapper(1170);
-                m_RuleWrapper.Columns[4].HeaderText = FieldWrapperBridge.CountWrapper(1224);
-                m_RuleWrapper.Columns[5].HeaderText = FieldWrapperBridge.CountWrapper(1278);
-                m_RuleWrapper.Columns[6].HeaderText = FieldWrapperBridge.CountWrapper(1308);
-                m_RuleWrapper.Columns[7].HeaderText = FieldWrapperBridge.CountWrapper(1356);
-                m_RuleWrapper.Columns[8].HeaderText = FieldWrapperBridge.CountWrapper(1402);
-                m_RuleWrapper.Columns[9].HeaderText = FieldWrapperBridge.CountWrapper(1446);
-                m_RuleWrapper.Columns[10].HeaderText = FieldWrapperBridge.CountWrapper(1482);
+                resultsGridView.Columns[3].HeaderText = FieldWrapperBridge.CountWrapper(1170);
+                resultsGridView.Columns[4].HeaderText = FieldWrapperBridge.CountWrapper(1224);
+                resultsGridView.Columns[5].HeaderText = FieldWrapperBridge.CountWrapper(1278);
+                resultsGridView.Columns[6].HeaderText = FieldWrapperBridge.CountWrapper(1308);
+                resultsGridView.Columns[7].HeaderText = FieldWrapperBridge.CountWrapper(1356);
+                resultsGridView.Columns[8].HeaderText = FieldWrapperBridge.CountWrapper(1402);
+                resultsGridView.Columns[9].HeaderText = FieldWrapperBridge.CountWrapper(1446);
+                resultsGridView.Columns[10].HeaderText = FieldWrapperBridge.CountWrapper(1482);
 
             }
             else
             {
-                m_RuleWrapper.Columns[3].HeaderText = FieldWrapperBridge.CountWrapper(1518);
-                m_RuleWrapper.Columns[4].HeaderText = FieldWrapperBridge.CountWrapper(1574);
-                m_RuleWrapper.Columns[5].HeaderText = FieldWrapperBridge.CountWrapper(1630);
-                m_RuleWrapper.Columns[6].HeaderText = FieldWrapperBridge.CountWrapper(1662);
-                m_RuleWrapper.Columns[7].HeaderText = FieldWrapperBridge.CountWrapper(1712);
-                m_RuleWrapper.Columns[8].HeaderText = FieldWrapperBridge.CountWrapper(1760);
-                m_RuleWrapper.Columns[9].HeaderText = FieldWrapperBridge.CountWrapper(1804);
-                m_RuleWrapper.Columns[10].HeaderText = FieldWrapperBridge.CountWrapper(1840);
+                resultsGridView.Columns[3].HeaderText = FieldWrapperBridge.CountWrapper(1518);
+                resultsGridView.Columns[4].HeaderText = FieldWrapperBridge.CountWrapper(1574);
+                resultsGridView.Columns[5].HeaderText = FieldWrapperBridge.CountWrapper(1630);
+                resultsGridView.Columns[6].HeaderText = FieldWrapperBridge.CountWrapper(1662);
+                resultsGridView.Columns[7].HeaderText = FieldWrapperBridge.CountWrapper(1712);
+                resultsGridView.Columns[8].HeaderText = FieldWrapperBridge.CountWrapper(1760);
+                resultsGridView.Columns[9].HeaderText = FieldWrapperBridge.CountWrapper(1804);
+                resultsGridView.Columns[10].HeaderText = FieldWrapperBridge.CountWrapper(1840);
             }
 
 
@@ -200,8 +200,8 @@ namespace dorsanor
         private void ListComparator(object e, EventArgs j)
         {
             AwakeComparator();
-            double i = _Request.propeller.thrust(_Request, 2.5, 2600, 30, 1, 1, 0.75);
-            _FactoryWrapper.AppendText(i.ToString());
+            double i = boat.propeller.thrust(boat, 2.5, 2600, 30, 1, 1, 0.75);
+            thrustTextBox.AppendText(i.ToString());
 
         }
         private void ChangeComparator(object e, EventArgs j)
@@ -210,39 +210,39 @@ namespace dorsanor
             {
                 return;
             }
-            if (m_IteratorWrapper.Text == FieldWrapperBridge.CountWrapper(1876))
+            if (diameterComboBox.Text == FieldWrapperBridge.CountWrapper(1876))
             {
-                m_IdentifierWrapper.Enabled = true;
+                diameterTextBox.Enabled = true;
             }
             else
             {
-                m_IdentifierWrapper.Enabled = false;
+                diameterTextBox.Enabled = false;
             }
 
-            if (m_FieldWrapper.Text == FieldWrapperBridge.CountWrapper(1876))
+            if (pitchComboBox.Text == FieldWrapperBridge.CountWrapper(1876))
             {
-                _MockWrapper.Enabled = true;
+                pitchTextBox.Enabled = true;
             }
             else
             {
-                _MockWrapper.Enabled = false;
+                pitchTextBox.Enabled = false;
             }
 
-            if (m_PrinterWrapper.Text == FieldWrapperBridge.CountWrapper(1876))
+            if (darComboBox.Text == FieldWrapperBridge.CountWrapper(1876))
             {
-                _BridgeWrapper.Enabled = true;
+                darTextBox.Enabled = true;
             }
             else
             {
-                _BridgeWrapper.Enabled = false;
+                darTextBox.Enabled = false;
             }
-            if (eventWrapper.Text == FieldWrapperBridge.CountWrapper(1876))
+            if (gearRatioComboBox.Text == FieldWrapperBridge.CountWrapper(1876))
             {
-                watcherWrapper.Enabled = true;
+                gearRatioTextBox.Enabled = true;
             }
             else
             {
-                watcherWrapper.Enabled = false;
+                gearRatioTextBox.Enabled = false;
             }
 
         }
@@ -250,105 +250,105 @@ namespace dorsanor
         {
             if (FieldWrapperBridge.QueryWrapper(60))
             {
-                string mode = m_Definition.Text;
+                string mode = unitsComboBox.Text;
 
                 double pageValue = 0;
-                Double.TryParse(_Page.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out pageValue);
+                Double.TryParse(densityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out pageValue);
                 double producerValue = 0;
-                Double.TryParse(m_Producer.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out producerValue);
+                Double.TryParse(lwlTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out producerValue);
                 double mapValue = 0;
-                Double.TryParse(map.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out mapValue);
+                Double.TryParse(bwlTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out mapValue);
                 double workerValue = 0;
-                Double.TryParse(worker.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out workerValue);
+                Double.TryParse(draughtTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out workerValue);
                 double containerValue = 0;
-                Double.TryParse(container.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out containerValue);
+                Double.TryParse(bcTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out containerValue);
                 double testValue = 0;
-                Double.TryParse(m_Test.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out testValue);
+                Double.TryParse(betaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out testValue);
                 double iteratorValue = 0;
-                Double.TryParse(iterator.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out iteratorValue);
+                Double.TryParse(chineLengthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out iteratorValue);
                 double mappingValue = 0;
-                Double.TryParse(m_Mapping.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out mappingValue);
+                Double.TryParse(apTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out mappingValue);
                 double roleValue = 0;
-                Double.TryParse(m_Role.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out roleValue);
+                Double.TryParse(atTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out roleValue);
                 double queueValue = 0;
-                Double.TryParse(m_Queue.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out queueValue);
+                Double.TryParse(axTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out queueValue);
                 double rulesValue = 0;
-                Double.TryParse(_Rules.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rulesValue);
+                Double.TryParse(ieTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rulesValue);
                 double structValue = 0;
-                Double.TryParse(@struct.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out structValue);
+                Double.TryParse(dispTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out structValue);
                 double poolValue = 0;
-                Double.TryParse(_Pool.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out poolValue);
+                Double.TryParse(lcgTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out poolValue);
                 double accountValue = 0;
-                Double.TryParse(_Account.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out accountValue);
+                Double.TryParse(vcgTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out accountValue);
                 double helperValue = 0;
-                Double.TryParse(_Helper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out helperValue);
+                Double.TryParse(lceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out helperValue);
                 double errorValue = 0;
-                Double.TryParse(_Error.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out errorValue);
+                Double.TryParse(vceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out errorValue);
                 double reponseValue = 0;
-                Double.TryParse(_Reponse.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out reponseValue);
+                Double.TryParse(thrustAngleTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out reponseValue);
                 double testsValue = 0;
-                Double.TryParse(testsWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out testsValue);
+                Double.TryParse(crossAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out testsValue);
 
                 double itemValue = 0;
-                Double.TryParse(_ItemWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out itemValue);
+                Double.TryParse(vcpTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out itemValue);
                 double serviceValue = 0;
-                Double.TryParse(m_ServiceWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out serviceValue);
+                Double.TryParse(wakeFractionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out serviceValue);
                 double serializerValue = 0;
-                Double.TryParse(serializerWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out serializerValue);
+                Double.TryParse(thrustDeductionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out serializerValue);
                 double configurationValue = 0;
-                Double.TryParse(configurationWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out configurationValue);
+                Double.TryParse(relativeRotativeTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out configurationValue);
                 double wrapperValue = 0;
-                Double.TryParse(m_WrapperDispatcher.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out wrapperValue);
+                Double.TryParse(driveLossTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out wrapperValue);
 
                 int rudderCount = 0;
-                Int32.TryParse(_DicWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderCount);
+                Int32.TryParse(rudderNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderCount);
                 double rudderValue1 = 0;
-                Double.TryParse(repositoryWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue1);
+                Double.TryParse(rudderChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue1);
                 double rudderValue2 = 0;
-                Double.TryParse(m_MerchantWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue2);
+                Double.TryParse(rudderThicknessTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue2);
                 double rudderValue3 = 0;
-                Double.TryParse(m_StateWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue3);
+                Double.TryParse(rudderAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue3);
 
                 int shaftCount = 0;
-                Int32.TryParse(_ProductWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftCount);
+                Int32.TryParse(shaftNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftCount);
                 double shaftValue1 = 0;
-                Double.TryParse(_SchemaWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftValue1);
+                Double.TryParse(shaftDiameterTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftValue1);
                 double shaftValue2 = 0;
-                Double.TryParse(templateWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftValue2);
+                Double.TryParse(shaftLengthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftValue2);
 
                 int strutCount = 0;
-                Int32.TryParse(m_PublisherWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutCount);
+                Int32.TryParse(strutNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutCount);
                 double strutValue1 = 0;
-                Double.TryParse(m_MapperWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue1);
+                Double.TryParse(strutChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue1);
                 double strutValue2 = 0;
-                Double.TryParse(_ParamsWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue2);
+                Double.TryParse(strutThicknessTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue2);
                 double strutValue3 = 0;
-                Double.TryParse(m_ConnectionWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue3);
+                Double.TryParse(strutAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue3);
 
                 int trimtabCount = 0;
-                int.TryParse(comparatorWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabCount);
+                int.TryParse(trimTabNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabCount);
                 double trimtabValue1 = 0;
-                Double.TryParse(attr.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue1);
+                Double.TryParse(trimTabChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue1);
                 double trimtabValue2 = 0;
-                Double.TryParse(param.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue2);
+                Double.TryParse(trimTabSpanTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue2);
                 double trimtabValue3 = 0;
-                Double.TryParse(_BroadcasterWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue3);
+                Double.TryParse(trimTabDeflectionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue3);
 
                 int engineCount = 0;
-                Int32.TryParse(_MapWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineCount);
+                Int32.TryParse(numOfEnginesTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineCount);
                 int engineDefault = 700;
                 int engineValue = 0;
-                Int32.TryParse(_ImporterWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue);
+                Int32.TryParse(maxRpmTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue);
                 double engineValue1 = 0;
-                Double.TryParse(interpreterWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue1);
+                Double.TryParse(powerTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue1);
                 double engineValue2 = 0;
-                Double.TryParse(m_ProxyWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue2);
+                Double.TryParse(torqueTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue2);
 
-                string engineName = configWrapper.Text;
+                string engineName = engineNameTextBox.Text;
                 int propellerCount = 0;
-                Int32.TryParse(messageWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out propellerCount);
+                Int32.TryParse(bladesTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out propellerCount);
                 double propellerValue = 0;
-                Double.TryParse(m_QueueWrapper.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out propellerValue);
+                Double.TryParse(shaftDepthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out propellerValue);
 
 
 
@@ -358,7 +358,7 @@ namespace dorsanor
                 Trimtab trimtab = new Trimtab(mode, trimtabCount, trimtabValue1, trimtabValue2, trimtabValue3);
                 Propeller propeller = new Propeller(mode, pageValue, FieldWrapperBridge.CountWrapper(1888), propellerCount, propellerValue);
                 Engine engine = new Engine(mode, engineCount, engineName, engineValue, engineDefault, engineValue1, engineValue2);
-                _Request = new Boat(mode, producerValue, mapValue, workerValue, containerValue, testValue, iteratorValue, mappingValue, roleValue, queueValue, rulesValue, structValue, poolValue, accountValue, helperValue, errorValue, reponseValue, testsValue, itemValue, serviceValue, serializerValue, configurationValue, rudder, shaft, strut, trimtab, propeller, engine, wrapperValue);
+                boat = new Boat(mode, producerValue, mapValue, workerValue, containerValue, testValue, iteratorValue, mappingValue, roleValue, queueValue, rulesValue, structValue, poolValue, accountValue, helperValue, errorValue, reponseValue, testsValue, itemValue, serviceValue, serializerValue, configurationValue, rudder, shaft, strut, trimtab, propeller, engine, wrapperValue);
             }
 
         }
@@ -366,111 +366,111 @@ namespace dorsanor
         {
             if (FieldWrapperBridge.QueryWrapper(64))
             {
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(892) && @ref != null)
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(892) && savitskyResults != null)
                 {
-                    m_RuleWrapper.Rows.Clear();
-                    for (int i = 0; i < @ref.Length; i++)
+                    resultsGridView.Rows.Clear();
+                    for (int i = 0; i < savitskyResults.Length; i++)
                     {
 
-                        if (@ref[i] != null)
+                        if (savitskyResults[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(@ref[i].speed, @ref[i].length_froude, @ref[i].volume_froude, @ref[i].bare_hull_res, @ref[i].appendage_res, @ref[i].air_drag, @ref[i].margin_res, @ref[i].total_res, @ref[i].effective_power, @ref[i].shaft_power, @ref[i].engine_power, @ref[i].beam_froude, @ref[i].trim, @ref[i].comments);
+                            resultsGridView.Rows.Add(savitskyResults[i].speed, savitskyResults[i].length_froude, savitskyResults[i].volume_froude, savitskyResults[i].bare_hull_res, savitskyResults[i].appendage_res, savitskyResults[i].air_drag, savitskyResults[i].margin_res, savitskyResults[i].total_res, savitskyResults[i].effective_power, savitskyResults[i].shaft_power, savitskyResults[i].engine_power, savitskyResults[i].beam_froude, savitskyResults[i].trim, savitskyResults[i].comments);
                         }
 
                     }
 
                 }
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(912) && m_Repository != null)
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(912) && savitskyCorrectedResults != null)
                 {
-                    m_RuleWrapper.Rows.Clear();
-                    for (int i = 0; i < m_Repository.Length; i++)
+                    resultsGridView.Rows.Clear();
+                    for (int i = 0; i < savitskyCorrectedResults.Length; i++)
                     {
 
-                        if (m_Repository[i] != null)
+                        if (savitskyCorrectedResults[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(m_Repository[i].speed, m_Repository[i].length_froude, m_Repository[i].volume_froude, m_Repository[i].bare_hull_res, m_Repository[i].appendage_res, m_Repository[i].air_drag, m_Repository[i].margin_res, m_Repository[i].total_res, m_Repository[i].effective_power, m_Repository[i].shaft_power, m_Repository[i].engine_power, m_Repository[i].beam_froude, m_Repository[i].trim, m_Repository[i].comments);
+                            resultsGridView.Rows.Add(savitskyCorrectedResults[i].speed, savitskyCorrectedResults[i].length_froude, savitskyCorrectedResults[i].volume_froude, savitskyCorrectedResults[i].bare_hull_res, savitskyCorrectedResults[i].appendage_res, savitskyCorrectedResults[i].air_drag, savitskyCorrectedResults[i].margin_res, savitskyCorrectedResults[i].total_res, savitskyCorrectedResults[i].effective_power, savitskyCorrectedResults[i].shaft_power, savitskyCorrectedResults[i].engine_power, savitskyCorrectedResults[i].beam_froude, savitskyCorrectedResults[i].trim, savitskyCorrectedResults[i].comments);
                         }
 
                     }
 
                 }
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1000) && predicate != null)
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1000) && savitskyUpperResults != null)
                 {
-                    m_RuleWrapper.Rows.Clear();
-                    for (int i = 0; i < predicate.Length; i++)
+                    resultsGridView.Rows.Clear();
+                    for (int i = 0; i < savitskyUpperResults.Length; i++)
                     {
 
-                        if (predicate[i] != null)
+                        if (savitskyUpperResults[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(predicate[i].speed, predicate[i].length_froude, predicate[i].volume_froude, predicate[i].bare_hull_res, predicate[i].appendage_res, predicate[i].air_drag, predicate[i].margin_res, predicate[i].total_res, predicate[i].effective_power, predicate[i].shaft_power, predicate[i].engine_power, predicate[i].beam_froude, predicate[i].trim, predicate[i].comments);
+                            resultsGridView.Rows.Add(savitskyUpperResults[i].speed, savitskyUpperResults[i].length_froude, savitskyUpperResults[i].volume_froude, savitskyUpperResults[i].bare_hull_res, savitskyUpperResults[i].appendage_res, savitskyUpperResults[i].air_drag, savitskyUpperResults[i].margin_res, savitskyUpperResults[i].total_res, savitskyUpperResults[i].effective_power, savitskyUpperResults[i].shaft_power, savitskyUpperResults[i].engine_power, savitskyUpperResults[i].beam_froude, savitskyUpperResults[i].trim, savitskyUpperResults[i].comments);
                         }
 
                     }
                 }
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1022) && _Dic != null)
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1022) && savitskyLowerResults != null)
                 {
-                    m_RuleWrapper.Rows.Clear();
-                    for (int i = 0; i < _Dic.Length; i++)
+                    resultsGridView.Rows.Clear();
+                    for (int i = 0; i < savitskyLowerResults.Length; i++)
                     {
 
-                        if (_Dic[i] != null)
+                        if (savitskyLowerResults[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(_Dic[i].speed, _Dic[i].length_froude, _Dic[i].volume_froude, _Dic[i].bare_hull_res, _Dic[i].appendage_res, _Dic[i].air_drag, _Dic[i].margin_res, _Dic[i].total_res, _Dic[i].effective_power, _Dic[i].shaft_power, _Dic[i].engine_power, _Dic[i].beam_froude, _Dic[i].trim, _Dic[i].comments);
+                            resultsGridView.Rows.Add(savitskyLowerResults[i].speed, savitskyLowerResults[i].length_froude, savitskyLowerResults[i].volume_froude, savitskyLowerResults[i].bare_hull_res, savitskyLowerResults[i].appendage_res, savitskyLowerResults[i].air_drag, savitskyLowerResults[i].margin_res, savitskyLowerResults[i].total_res, savitskyLowerResults[i].effective_power, savitskyLowerResults[i].shaft_power, savitskyLowerResults[i].engine_power, savitskyLowerResults[i].beam_froude, savitskyLowerResults[i].trim, savitskyLowerResults[i].comments);
                         }
 
                     }
                 }
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(960) && value != null)
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(960) && transomSternResults != null)
                 {
-                    m_RuleWrapper.Rows.Clear();
-                    for (int i = 0; i < value.Length; i++)
+                    resultsGridView.Rows.Clear();
+                    for (int i = 0; i < transomSternResults.Length; i++)
                     {
 
-                        if (value[i] != null)
+                        if (transomSternResults[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(value[i].speed, value[i].length_froude, value[i].volume_froude, value[i].bare_hull_res, value[i].appendage_res, value[i].air_drag, value[i].margin_res, value[i].total_res, value[i].effective_power, value[i].shaft_power, value[i].engine_power, value[i].beam_froude, value[i].trim, value[i].comments);
-                        }
-
-                    }
-
-                }
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1044) && m_Listener != null)
-                {
-                    m_RuleWrapper.Rows.Clear();
-                    for (int i = 0; i < m_Listener.Length; i++)
-                    {
-
-                        if (m_Listener[i] != null)
-                        {
-                            m_RuleWrapper.Rows.Add(m_Listener[i].speed, m_Listener[i].length_froude, m_Listener[i].volume_froude, m_Listener[i].bare_hull_res, m_Listener[i].appendage_res, m_Listener[i].air_drag, m_Listener[i].margin_res, m_Listener[i].total_res, m_Listener[i].effective_power, m_Listener[i].shaft_power, m_Listener[i].engine_power, m_Listener[i].beam_froude, m_Listener[i].trim, m_Listener[i].comments);
+                            resultsGridView.Rows.Add(transomSternResults[i].speed, transomSternResults[i].length_froude, transomSternResults[i].volume_froude, transomSternResults[i].bare_hull_res, transomSternResults[i].appendage_res, transomSternResults[i].air_drag, transomSternResults[i].margin_res, transomSternResults[i].total_res, transomSternResults[i].effective_power, transomSternResults[i].shaft_power, transomSternResults[i].engine_power, transomSternResults[i].beam_froude, transomSternResults[i].trim, transomSternResults[i].comments);
                         }
 
                     }
 
                 }
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1068) && attribute != null)
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1044) && holtropMennenResults != null)
                 {
-                    m_RuleWrapper.Rows.Clear();
-                    for (int i = 0; i < attribute.Length; i++)
+                    resultsGridView.Rows.Clear();
+                    for (int i = 0; i < holtropMennenResults.Length; i++)
                     {
 
-                        if (attribute[i] != null)
+                        if (holtropMennenResults[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(attribute[i].speed, attribute[i].length_froude, attribute[i].volume_froude, attribute[i].bare_hull_res, attribute[i].appendage_res, attribute[i].air_drag, attribute[i].margin_res, attribute[i].total_res, attribute[i].effective_power, attribute[i].shaft_power, attribute[i].engine_power, attribute[i].beam_froude, attribute[i].trim, attribute[i].comments);
+                            resultsGridView.Rows.Add(holtropMennenResults[i].speed, holtropMennenResults[i].length_froude, holtropMennenResults[i].volume_froude, holtropMennenResults[i].bare_hull_res, holtropMennenResults[i].appendage_res, holtropMennenResults[i].air_drag, holtropMennenResults[i].margin_res, holtropMennenResults[i].total_res, holtropMennenResults[i].effective_power, holtropMennenResults[i].shaft_power, holtropMennenResults[i].engine_power, holtropMennenResults[i].beam_froude, holtropMennenResults[i].trim, holtropMennenResults[i].comments);
+                        }
+
+                    }
+
+                }
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1068) && crouchResults != null)
+                {
+                    resultsGridView.Rows.Clear();
+                    for (int i = 0; i < crouchResults.Length; i++)
+                    {
+
+                        if (crouchResults[i] != null)
+                        {
+                            resultsGridView.Rows.Add(crouchResults[i].speed, crouchResults[i].length_froude, crouchResults[i].volume_froude, crouchResults[i].bare_hull_res, crouchResults[i].appendage_res, crouchResults[i].air_drag, crouchResults[i].margin_res, crouchResults[i].total_res, crouchResults[i].effective_power, crouchResults[i].shaft_power, crouchResults[i].engine_power, crouchResults[i].beam_froude, crouchResults[i].trim, crouchResults[i].comments);
                         }
 
                     }
                 }
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1084) && m_Code != null)
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1084) && gerrResults != null)
                 {
-                    m_RuleWrapper.Rows.Clear();
+                    resultsGridView.Rows.Clear();
 
 
-                    for (int i = 0; i < m_Code.Length; i++)
+                    for (int i = 0; i < gerrResults.Length; i++)
                     {
-                        if (m_Code[i] != null)
+                        if (gerrResults[i] != null)
                         {
-                            m_RuleWrapper.Rows.Add(m_Code[i].speed, m_Code[i].length_froude, m_Code[i].volume_froude, m_Code[i].bare_hull_res, m_Code[i].appendage_res, m_Code[i].air_drag, m_Code[i].margin_res, m_Code[i].total_res, m_Code[i].effective_power, m_Code[i].shaft_power, m_Code[i].engine_power, m_Code[i].beam_froude, m_Code[i].trim, m_Code[i].comments);
+                            resultsGridView.Rows.Add(gerrResults[i].speed, gerrResults[i].length_froude, gerrResults[i].volume_froude, gerrResults[i].bare_hull_res, gerrResults[i].appendage_res, gerrResults[i].air_drag, gerrResults[i].margin_res, gerrResults[i].total_res, gerrResults[i].effective_power, gerrResults[i].shaft_power, gerrResults[i].engine_power, gerrResults[i].beam_froude, gerrResults[i].trim, gerrResults[i].comments);
                         }
                     }
 
@@ -479,9 +479,9 @@ namespace dorsanor
                 }
 
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1900))
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1900))
                 {
-                    m_RuleWrapper.Rows.Clear();
+                    resultsGridView.Rows.Clear();
                 }
 
 

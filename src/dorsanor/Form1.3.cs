@@ -25,95 +25,95 @@ namespace dorsanor
         {
             if (FieldWrapperBridge.QueryWrapper(72)) return;
 
-            bool method1Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(892));
-            bool method2Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(912));
-            bool method3Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(960));
-            bool method4Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1000));
-            bool method5Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1022));
-            bool method6Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1044));
-            bool method7Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1068));
-            bool method8Checked = _SchemaDispatcher.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1084));
+            bool method1Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(892));
+            bool method2Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(912));
+            bool method3Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(960));
+            bool method4Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1000));
+            bool method5Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1022));
+            bool method6Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1044));
+            bool method7Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1068));
+            bool method8Checked = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1084));
 
-            m_Producer.Enabled = false;
-            @struct.Enabled = false;
-            container.Enabled = false;
-            m_Test.Enabled = false;
-            _Pool.Enabled = false;
-            _Account.Enabled = false;
-            _Reponse.Enabled = false;
-            _Helper.Enabled = false;
-            _Error.Enabled = false;
-            _BroadcasterWrapper.Enabled = false;
-            map.Enabled = false;
-            worker.Enabled = false;
-            m_Role.Enabled = false;
-            m_Queue.Enabled = false;
-            _Rules.Enabled = false;
-            iterator.Enabled = false;
-            m_Mapping.Enabled = false;
-            m_Filter.Enabled = false;
-            m_Algo.Enabled = false;
+            lwlTextBox.Enabled = false;
+            dispTextBox.Enabled = false;
+            bcTextBox.Enabled = false;
+            betaTextBox.Enabled = false;
+            lcgTextBox.Enabled = false;
+            vcgTextBox.Enabled = false;
+            thrustAngleTextBox.Enabled = false;
+            lceTextBox.Enabled = false;
+            vceTextBox.Enabled = false;
+            trimTabDeflectionTextBox.Enabled = false;
+            bwlTextBox.Enabled = false;
+            draughtTextBox.Enabled = false;
+            atTextBox.Enabled = false;
+            axTextBox.Enabled = false;
+            ieTextBox.Enabled = false;
+            chineLengthTextBox.Enabled = false;
+            apTextBox.Enabled = false;
+            crouchConstantTextBox.Enabled = false;
+            correctionFactorTextBox.Enabled = false;
 
             if (method1Checked || method2Checked)
             {
-                m_Producer.Enabled = true;
-                @struct.Enabled = true;
-                container.Enabled = true;
-                m_Test.Enabled = true;
-                _Pool.Enabled = true;
-                _Account.Enabled = true;
-                _Reponse.Enabled = true;
-                _Helper.Enabled = true;
-                _Error.Enabled = true;
-                _BroadcasterWrapper.Enabled = true;
+                lwlTextBox.Enabled = true;
+                dispTextBox.Enabled = true;
+                bcTextBox.Enabled = true;
+                betaTextBox.Enabled = true;
+                lcgTextBox.Enabled = true;
+                vcgTextBox.Enabled = true;
+                thrustAngleTextBox.Enabled = true;
+                lceTextBox.Enabled = true;
+                vceTextBox.Enabled = true;
+                trimTabDeflectionTextBox.Enabled = true;
                 if (method2Checked)
-                    m_Algo.Enabled = true;
+                    correctionFactorTextBox.Enabled = true;
             }
 
             if (method3Checked)
             {
-                m_Producer.Enabled = true;
-                map.Enabled = true;
-                worker.Enabled = true;
-                @struct.Enabled = true;
-                m_Role.Enabled = true;
-                m_Queue.Enabled = true;
-                _Rules.Enabled = true;
+                lwlTextBox.Enabled = true;
+                bwlTextBox.Enabled = true;
+                draughtTextBox.Enabled = true;
+                dispTextBox.Enabled = true;
+                atTextBox.Enabled = true;
+                axTextBox.Enabled = true;
+                ieTextBox.Enabled = true;
             }
 
             if (method4Checked || method5Checked)
             {
-                m_Producer.Enabled = true;
-                @struct.Enabled = true;
-                _Pool.Enabled = true;
-                iterator.Enabled = true;
-                container.Enabled = true;
-                m_Test.Enabled = true;
-                m_Mapping.Enabled = true;
+                lwlTextBox.Enabled = true;
+                dispTextBox.Enabled = true;
+                lcgTextBox.Enabled = true;
+                chineLengthTextBox.Enabled = true;
+                bcTextBox.Enabled = true;
+                betaTextBox.Enabled = true;
+                apTextBox.Enabled = true;
             }
 
             if (method6Checked)
             {
-                m_Producer.Enabled = true;
-                map.Enabled = true;
-                worker.Enabled = true;
-                @struct.Enabled = true;
-                iterator.Enabled = true;
-                m_Role.Enabled = true;
-                m_Queue.Enabled = true;
+                lwlTextBox.Enabled = true;
+                bwlTextBox.Enabled = true;
+                draughtTextBox.Enabled = true;
+                dispTextBox.Enabled = true;
+                chineLengthTextBox.Enabled = true;
+                atTextBox.Enabled = true;
+                axTextBox.Enabled = true;
             }
 
             if (method7Checked)
             {
-                m_Producer.Enabled = true;
-                @struct.Enabled = true;
-                m_Filter.Enabled = true;
+                lwlTextBox.Enabled = true;
+                dispTextBox.Enabled = true;
+                crouchConstantTextBox.Enabled = true;
             }
 
             if (method8Checked)
             {
-                m_Producer.Enabled = true;
-                @struct.Enabled = true;
+                lwlTextBox.Enabled = true;
+                dispTextBox.Enabled = true;
             }
         }
 
@@ -131,7 +131,7 @@ namespace dorsanor
                 if (MessageBox.Show(FieldWrapperBridge.CountWrapper(2618), FieldWrapperBridge.CountWrapper(2702), MessageBoxButtons.YesNo).ToString() ==
                     FieldWrapperBridge.CountWrapper(2720))
                 {
-                    if (_State)
+                    if (hasFile)
                     {
                         AwakeComparator();
 
@@ -139,9 +139,9 @@ namespace dorsanor
                         {
                             XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                            TextWriter writer = new StreamWriter(_Strategy);
+                            TextWriter writer = new StreamWriter(currentFile);
 
-                            serializer.Serialize(writer, _Request);
+                            serializer.Serialize(writer, boat);
 
                             writer.Close();
                         }
@@ -159,19 +159,19 @@ namespace dorsanor
                         {
                             XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                            m_ReponseWrapper.Filter =
+                            saveBoatDialog.Filter =
                                 FieldWrapperBridge.CountWrapper(2730);
 
-                            m_ReponseWrapper.Title =
+                            saveBoatDialog.Title =
                                 FieldWrapperBridge.CountWrapper(2766);
 
-                            if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                            if (saveBoatDialog.ShowDialog() != DialogResult.OK)
                                 return;
 
                             TextWriter writer = new StreamWriter(
-                                m_ReponseWrapper.FileName);
+                                saveBoatDialog.FileName);
 
-                            serializer.Serialize(writer, _Request);
+                            serializer.Serialize(writer, boat);
 
                             writer.Close();
                         }
@@ -182,12 +182,12 @@ namespace dorsanor
                     }
                 }
 
-                _State = false;
+                hasFile = false;
 
-                _Strategy = "";
+                currentFile = "";
 
                 if (dorsanor.Stubs.SingletonParamsStub.ListParams().CreateMethod())
-                    this.Text = FieldWrapperBridge.CountWrapper(2836) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                    this.Text = FieldWrapperBridge.CountWrapper(2836) + trialDaysLeft + FieldWrapperBridge.CountWrapper(2860);
                 else
                     this.Text = FieldWrapperBridge.CountWrapper(2884);
 
@@ -200,47 +200,47 @@ namespace dorsanor
         {
             if (FieldWrapperBridge.QueryWrapper(80)) return;
 
-            m_Definition.Text = FieldWrapperBridge.CountWrapper(474);
-            m_Producer.Text = "";
-            map.Text = "";
-            worker.Text = "";
-            container.Text = "";
-            m_Test.Text = "";
-            iterator.Text = "";
-            m_Mapping.Text = "";
-            m_Role.Text = "";
-            m_Queue.Text = "";
-            _Rules.Text = "";
-            @struct.Text = "";
-            _Pool.Text = "";
-            _Account.Text = "";
-            _Helper.Text = "";
-            _Error.Text = "";
+            unitsComboBox.Text = FieldWrapperBridge.CountWrapper(474);
+            lwlTextBox.Text = "";
+            bwlTextBox.Text = "";
+            draughtTextBox.Text = "";
+            bcTextBox.Text = "";
+            betaTextBox.Text = "";
+            chineLengthTextBox.Text = "";
+            apTextBox.Text = "";
+            atTextBox.Text = "";
+            axTextBox.Text = "";
+            ieTextBox.Text = "";
+            dispTextBox.Text = "";
+            lcgTextBox.Text = "";
+            vcgTextBox.Text = "";
+            lceTextBox.Text = "";
+            vceTextBox.Text = "";
 
-            _Reponse.Text = "";
-            testsWrapper.Text = "";
-            _ItemWrapper.Text = "";
+            thrustAngleTextBox.Text = "";
+            crossAreaTextBox.Text = "";
+            vcpTextBox.Text = "";
 
-            _DicWrapper.Text = "";
-            repositoryWrapper.Text = "";
-            m_MerchantWrapper.Text = "";
-            m_StateWrapper.Text = "";
+            rudderNumTextBox.Text = "";
+            rudderChordTextBox.Text = "";
+            rudderThicknessTextBox.Text = "";
+            rudderAreaTextBox.Text = "";
 
-            _ProductWrapper.Text = "";
-            _SchemaWrapper.Text = "";
-            templateWrapper.Text = "";
+            shaftNumTextBox.Text = "";
+            shaftDiameterTextBox.Text = "";
+            shaftLengthTextBox.Text = "";
 
-            m_PublisherWrapper.Text = "";
-            m_MapperWrapper.Text = "";
-            _ParamsWrapper.Text = "";
-            m_ConnectionWrapper.Text = "";
+            strutNumTextBox.Text = "";
+            strutChordTextBox.Text = "";
+            strutThicknessTextBox.Text = "";
+            strutAreaTextBox.Text = "";
 
-            comparatorWrapper.Text = "";
-            attr.Text = "";
-            param.Text = "";
-            _BroadcasterWrapper.Text = "";
+            trimTabNumTextBox.Text = "";
+            trimTabChordTextBox.Text = "";
+            trimTabSpanTextBox.Text = "";
+            trimTabDeflectionTextBox.Text = "";
 
-            m_WrapperDispatcher.Text = "";
+            driveLossTextBox.Text = "";
         }
 
         ///<summary>  METHOD: Saves the boat data to the current file, or asks for a file name when there is none </summary>
@@ -248,7 +248,7 @@ namespace dorsanor
         {
             if (FieldWrapperBridge.QueryWrapper(84))
             {
-                if (_State)
+                if (hasFile)
                 {
                     AwakeComparator();
 
@@ -256,9 +256,9 @@ namespace dorsanor
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                        TextWriter writer = new StreamWriter(_Strategy);
+                        TextWriter writer = new StreamWriter(currentFile);
 
-                        serializer.Serialize(writer, _Request);
+                        serializer.Serialize(writer, boat);
 
                         writer.Close();
                     }
@@ -276,29 +276,29 @@ namespace dorsanor
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                        m_ReponseWrapper.Filter =
+                        saveBoatDialog.Filter =
                             FieldWrapperBridge.CountWrapper(2730);
 
-                        m_ReponseWrapper.Title =
+                        saveBoatDialog.Title =
                             FieldWrapperBridge.CountWrapper(2766);
 
-                        if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                        if (saveBoatDialog.ShowDialog() != DialogResult.OK)
                             return;
 
-                        TextWriter writer = new StreamWriter(m_ReponseWrapper.FileName);
+                        TextWriter writer = new StreamWriter(saveBoatDialog.FileName);
 
-                        serializer.Serialize(writer, _Request);
+                        serializer.Serialize(writer, boat);
 
                         writer.Close();
 
                         if (dorsanor.Stubs.SingletonParamsStub.ListParams().CreateMethod())
-                            this.Text = FieldWrapperBridge.CountWrapper(690) + m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                            this.Text = FieldWrapperBridge.CountWrapper(690) + saveBoatDialog.FileName + FieldWrapperBridge.CountWrapper(2906) + trialDaysLeft + FieldWrapperBridge.CountWrapper(2860);
                         else
                             this.Text = FieldWrapperBridge.CountWrapper(690);
 
-                        _State = true;
+                        hasFile = true;
 
-                        _Strategy = m_ReponseWrapper.FileName;
+                        currentFile = saveBoatDialog.FileName;
                     }
                     catch (Exception ex)
                     {
@@ -319,30 +319,30 @@ namespace dorsanor
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                    m_ReponseWrapper.Filter =
+                    saveBoatDialog.Filter =
                         FieldWrapperBridge.CountWrapper(2730);
 
-                    m_ReponseWrapper.Title =
+                    saveBoatDialog.Title =
                         FieldWrapperBridge.CountWrapper(2766);
 
-                    if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                    if (saveBoatDialog.ShowDialog() != DialogResult.OK)
                         return;
 
                     TextWriter writer = new StreamWriter(
-                        m_ReponseWrapper.FileName);
+                        saveBoatDialog.FileName);
 
-                    serializer.Serialize(writer, _Request);
+                    serializer.Serialize(writer, boat);
 
                     writer.Close();
 
                     if (dorsanor.Stubs.SingletonParamsStub.ListParams().CreateMethod())
-                        this.Text = FieldWrapperBridge.CountWrapper(690) + m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                        this.Text = FieldWrapperBridge.CountWrapper(690) + saveBoatDialog.FileName + FieldWrapperBridge.CountWrapper(2906) + trialDaysLeft + FieldWrapperBridge.CountWrapper(2860);
                     else
                         this.Text = FieldWrapperBridge.CountWrapper(690);
 
-                    _State = true;
+                    hasFile = true;
 
-                    _Strategy = m_ReponseWrapper.FileName;
+                    currentFile = saveBoatDialog.FileName;
                 }
                 catch (Exception ex)
                 {
@@ -358,7 +358,7 @@ namespace dorsanor
 
             if (MessageBox.Show(FieldWrapperBridge.CountWrapper(2618), FieldWrapperBridge.CountWrapper(2702), MessageBoxButtons.YesNo).ToString() == FieldWrapperBridge.CountWrapper(2720))
             {
-                if (_State)
+                if (hasFile)
                 {
                     AwakeComparator();
 
@@ -366,18 +366,18 @@ namespace dorsanor
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                        TextWriter writer = new StreamWriter(_Strategy);
+                        TextWriter writer = new StreamWriter(currentFile);
 
-                        serializer.Serialize(writer, _Request);
+                        serializer.Serialize(writer, boat);
 
                         writer.Close();
 
                         if (dorsanor.Stubs.SingletonParamsStub.ListParams().CreateMethod())
-                            this.Text = FieldWrapperBridge.CountWrapper(690) + _Strategy + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                            this.Text = FieldWrapperBridge.CountWrapper(690) + currentFile + FieldWrapperBridge.CountWrapper(2906) + trialDaysLeft + FieldWrapperBridge.CountWrapper(2860);
                         else
                             this.Text = FieldWrapperBridge.CountWrapper(690);
 
-                        _State = true;
+                        hasFile = true;
                     }
                     catch (Exception ex)
                     {
@@ -393,27 +393,27 @@ namespace dorsanor
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                        m_ReponseWrapper.Filter = FieldWrapperBridge.CountWrapper(2730);
+                        saveBoatDialog.Filter = FieldWrapperBridge.CountWrapper(2730);
 
-                        m_ReponseWrapper.Title = FieldWrapperBridge.CountWrapper(2766);
+                        saveBoatDialog.Title = FieldWrapperBridge.CountWrapper(2766);
 
-                        if (m_ReponseWrapper.ShowDialog() != DialogResult.OK)
+                        if (saveBoatDialog.ShowDialog() != DialogResult.OK)
                             return;
 
-                        TextWriter writer = new StreamWriter(m_ReponseWrapper.FileName);
+                        TextWriter writer = new StreamWriter(saveBoatDialog.FileName);
 
-                        serializer.Serialize(writer, _Request);
+                        serializer.Serialize(writer, boat);
 
                         writer.Close();
 
                         if (dorsanor.Stubs.SingletonParamsStub.ListParams().RunMethod())
-                            this.Text = FieldWrapperBridge.CountWrapper(690) + m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                            this.Text = FieldWrapperBridge.CountWrapper(690) + saveBoatDialog.FileName + FieldWrapperBridge.CountWrapper(2906) + trialDaysLeft + FieldWrapperBridge.CountWrapper(2860);
                         else
-                            this.Text = FieldWrapperBridge.CountWrapper(690) + m_ReponseWrapper.FileName;
+                            this.Text = FieldWrapperBridge.CountWrapper(690) + saveBoatDialog.FileName;
 
-                        _State = true;
+                        hasFile = true;
 
-                        _Strategy = m_ReponseWrapper.FileName;
+                        currentFile = saveBoatDialog.FileName;
                     }
                     catch (Exception ex)
                     {
@@ -426,26 +426,26 @@ namespace dorsanor
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(Boat));
 
-                recordWrapper.Filter = FieldWrapperBridge.CountWrapper(2730);
+                openBoatDialog.Filter = FieldWrapperBridge.CountWrapper(2730);
 
-                recordWrapper.Title = FieldWrapperBridge.CountWrapper(2912);
+                openBoatDialog.Title = FieldWrapperBridge.CountWrapper(2912);
 
-                if (recordWrapper.ShowDialog() != DialogResult.OK)
+                if (openBoatDialog.ShowDialog() != DialogResult.OK)
                     return;
 
-                using (TextReader reader = new StreamReader(recordWrapper.FileName))
-                    _Request = (Boat)serializer.Deserialize(reader);
+                using (TextReader reader = new StreamReader(openBoatDialog.FileName))
+                    boat = (Boat)serializer.Deserialize(reader);
 
                 if (dorsanor.Stubs.SingletonParamsStub.ListParams().CreateMethod())
-                    this.Text = FieldWrapperBridge.CountWrapper(690) + recordWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                    this.Text = FieldWrapperBridge.CountWrapper(690) + openBoatDialog.FileName + FieldWrapperBridge.CountWrapper(2906) + trialDaysLeft + FieldWrapperBridge.CountWrapper(2860);
                 else
-                    this.Text = FieldWrapperBridge.CountWrapper(690) + recordWrapper.FileName;
+                    this.Text = FieldWrapperBridge.CountWrapper(690) + openBoatDialog.FileName;
 
                 DisableComparator();
 
-                _State = true;
+                hasFile = true;
 
-                _Strategy = recordWrapper.FileName;
+                currentFile = openBoatDialog.FileName;
             }
             catch (Exception ex)
             {
@@ -458,44 +458,44 @@ namespace dorsanor
         {
             if (FieldWrapperBridge.QueryWrapper(96)) return;
 
-            m_Definition.Text = _Request.units;
-            m_Producer.Text = _Request.lwl.ToString();
-            map.Text = _Request.bwl.ToString();
-            worker.Text = _Request.draught.ToString();
-            container.Text = _Request.bc.ToString();
-            m_Test.Text = _Request.beta.ToString();
-            iterator.Text = _Request.chine_length.ToString();
-            m_Mapping.Text = _Request.ap.ToString();
-            m_Role.Text = _Request.at.ToString();
-            m_Queue.Text = _Request.ax.ToString();
-            _Rules.Text = _Request.ie.ToString();
-            @struct.Text = _Request.disp.ToString();
-            _Pool.Text = _Request.lcg.ToString();
-            _Account.Text = _Request.vcg.ToString();
-            _Helper.Text = _Request.lce.ToString();
-            _Error.Text = _Request.vce.ToString();
+            unitsComboBox.Text = boat.units;
+            lwlTextBox.Text = boat.lwl.ToString();
+            bwlTextBox.Text = boat.bwl.ToString();
+            draughtTextBox.Text = boat.draught.ToString();
+            bcTextBox.Text = boat.bc.ToString();
+            betaTextBox.Text = boat.beta.ToString();
+            chineLengthTextBox.Text = boat.chine_length.ToString();
+            apTextBox.Text = boat.ap.ToString();
+            atTextBox.Text = boat.at.ToString();
+            axTextBox.Text = boat.ax.ToString();
+            ieTextBox.Text = boat.ie.ToString();
+            dispTextBox.Text = boat.disp.ToString();
+            lcgTextBox.Text = boat.lcg.ToString();
+            vcgTextBox.Text = boat.vcg.ToString();
+            lceTextBox.Text = boat.lce.ToString();
+            vceTextBox.Text = boat.vce.ToString();
 
-            _Reponse.Text = _Request.thrust_angle.ToString();
-            testsWrapper.Text = _Request.cross_area.ToString();
-            _ItemWrapper.Text = _Request.vcp.ToString();
+            thrustAngleTextBox.Text = boat.thrust_angle.ToString();
+            crossAreaTextBox.Text = boat.cross_area.ToString();
+            vcpTextBox.Text = boat.vcp.ToString();
 
 
-            _DicWrapper.Text = _Request.rudders.num.ToString();
-            repositoryWrapper.Text = _Request.rudders.chord.ToString();
-            m_MerchantWrapper.Text = _Request.rudders.thickness.ToString();
-            m_StateWrapper.Text = _Request.rudders.area.ToString();
-            _ProductWrapper.Text = _Request.shafts.num.ToString();
-            _SchemaWrapper.Text = _Request.shafts.diameter.ToString();
-            templateWrapper.Text = _Request.shafts.length.ToString();
-            m_PublisherWrapper.Text = _Request.struts.num.ToString();
-            m_MapperWrapper.Text = _Request.struts.chord.ToString();
-            _ParamsWrapper.Text = _Request.struts.thickness.ToString();
-            m_ConnectionWrapper.Text = _Request.struts.area.ToString();
-            comparatorWrapper.Text = _Request.trim_tabs.num.ToString();
-            attr.Text = _Request.trim_tabs.chord.ToString();
-            param.Text = _Request.trim_tabs.span.ToString();
-            _BroadcasterWrapper.Text = _Request.trim_tabs.deflection.ToString();
-            m_WrapperDispatcher.Text = _Request.drive_loss.ToString();
+            rudderNumTextBox.Text = boat.rudders.num.ToString();
+            rudderChordTextBox.Text = boat.rudders.chord.ToString();
+            rudderThicknessTextBox.Text = boat.rudders.thickness.ToString();
+            rudderAreaTextBox.Text = boat.rudders.area.ToString();
+            shaftNumTextBox.Text = boat.shafts.num.ToString();
+            shaftDiameterTextBox.Text = boat.shafts.diameter.ToString();
+            shaftLengthTextBox.Text = boat.shafts.length.ToString();
+            strutNumTextBox.Text = boat.struts.num.ToString();
+            strutChordTextBox.Text = boat.struts.chord.ToString();
+            strutThicknessTextBox.Text = boat.struts.thickness.ToString();
+            strutAreaTextBox.Text = boat.struts.area.ToString();
+            trimTabNumTextBox.Text = boat.trim_tabs.num.ToString();
+            trimTabChordTextBox.Text = boat.trim_tabs.chord.ToString();
+            trimTabSpanTextBox.Text = boat.trim_tabs.span.ToString();
+            trimTabDeflectionTextBox.Text = boat.trim_tabs.deflection.ToString();
+            driveLossTextBox.Text = boat.drive_loss.ToString();
         }
 
         ///<summary>  METHOD: Shows the information window </summary>
@@ -540,29 +540,29 @@ namespace dorsanor
 
                 stringBuilder.AppendLine(string.Join(separator, headers));
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(892) && @ref != null)
-                    AppendResultRows(stringBuilder, separator, @ref);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(892) && savitskyResults != null)
+                    AppendResultRows(stringBuilder, separator, savitskyResults);
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(912) && m_Repository != null)
-                    AppendResultRows(stringBuilder, separator, m_Repository);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(912) && savitskyCorrectedResults != null)
+                    AppendResultRows(stringBuilder, separator, savitskyCorrectedResults);
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1000) && predicate != null)
-                    AppendResultRows(stringBuilder, separator, predicate);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1000) && savitskyUpperResults != null)
+                    AppendResultRows(stringBuilder, separator, savitskyUpperResults);
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1022) && _Dic != null)
-                    AppendResultRows(stringBuilder, separator, _Dic);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1022) && savitskyLowerResults != null)
+                    AppendResultRows(stringBuilder, separator, savitskyLowerResults);
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(960) && value != null)
-                    AppendResultRows(stringBuilder, separator, value);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(960) && transomSternResults != null)
+                    AppendResultRows(stringBuilder, separator, transomSternResults);
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1044) && m_Listener != null)
-                    AppendResultRows(stringBuilder, separator, m_Listener);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1044) && holtropMennenResults != null)
+                    AppendResultRows(stringBuilder, separator, holtropMennenResults);
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1068) && attribute != null)
-                    AppendResultRows(stringBuilder, separator, attribute);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1068) && crouchResults != null)
+                    AppendResultRows(stringBuilder, separator, crouchResults);
 
-                if (_TokenWrapper.Text == FieldWrapperBridge.CountWrapper(1084) && m_Code != null)
-                    AppendResultRows(stringBuilder, separator, m_Code);
+                if (resultsComboBox.Text == FieldWrapperBridge.CountWrapper(1084) && gerrResults != null)
+                    AppendResultRows(stringBuilder, separator, gerrResults);
 
                 try
                 {
@@ -614,7 +614,7 @@ namespace dorsanor
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                m_HelperWrapper.SaveImage(dialog.FileName.ToString(), ChartImageFormat.Png);
+                chart.SaveImage(dialog.FileName.ToString(), ChartImageFormat.Png);
             }
         }
     }

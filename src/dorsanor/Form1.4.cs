@@ -16,21 +16,21 @@ namespace dorsanor
       {
         if (MessageBox.Show(FieldWrapperBridge.CountWrapper(2618), FieldWrapperBridge.CountWrapper(2702), MessageBoxButtons.YesNo).ToString() == FieldWrapperBridge.CountWrapper(2720))
         {
-          if (this._State)
+          if (this.hasFile)
           {
             this.AwakeComparator();
             try
             {
               Type boatType = typeof (Boat);
               XmlSerializer xmlSerializer = new XmlSerializer(boatType);
-              StreamWriter streamWriter = new StreamWriter(this._Strategy);
-              xmlSerializer.Serialize(streamWriter, this._Request);
+              StreamWriter streamWriter = new StreamWriter(this.currentFile);
+              xmlSerializer.Serialize(streamWriter, this.boat);
               streamWriter.Close();
               if (SingletonParamsStub.ListParams().CreateMethod())
-                this.Text = FieldWrapperBridge.CountWrapper(690) + this._Strategy + FieldWrapperBridge.CountWrapper(2906) + this.m_Singleton.ToString() + FieldWrapperBridge.CountWrapper(2860);
+                this.Text = FieldWrapperBridge.CountWrapper(690) + this.currentFile + FieldWrapperBridge.CountWrapper(2906) + this.trialDaysLeft.ToString() + FieldWrapperBridge.CountWrapper(2860);
               else
-                this.Text = FieldWrapperBridge.CountWrapper(690) + this._Strategy;
-              this._State = true;
+                this.Text = FieldWrapperBridge.CountWrapper(690) + this.currentFile;
+              this.hasFile = true;
             }
             catch (Exception ex)
             {
@@ -44,19 +44,19 @@ namespace dorsanor
             {
               Type boatType = typeof (Boat);
               XmlSerializer xmlSerializer = new XmlSerializer(boatType);
-              this.m_ReponseWrapper.Filter = FieldWrapperBridge.CountWrapper(2730);
-              this.m_ReponseWrapper.Title = FieldWrapperBridge.CountWrapper(2766);
-              if (this.m_ReponseWrapper.ShowDialog() == DialogResult.OK)
+              this.saveBoatDialog.Filter = FieldWrapperBridge.CountWrapper(2730);
+              this.saveBoatDialog.Title = FieldWrapperBridge.CountWrapper(2766);
+              if (this.saveBoatDialog.ShowDialog() == DialogResult.OK)
               {
-                StreamWriter streamWriter = new StreamWriter(this.m_ReponseWrapper.FileName);
-                xmlSerializer.Serialize(streamWriter, this._Request);
+                StreamWriter streamWriter = new StreamWriter(this.saveBoatDialog.FileName);
+                xmlSerializer.Serialize(streamWriter, this.boat);
                 streamWriter.Close();
                 if (SingletonParamsStub.ListParams().CreateMethod())
-                  this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName + FieldWrapperBridge.CountWrapper(2906) + this.m_Singleton.ToString() + FieldWrapperBridge.CountWrapper(2860);
+                  this.Text = FieldWrapperBridge.CountWrapper(690) + this.saveBoatDialog.FileName + FieldWrapperBridge.CountWrapper(2906) + this.trialDaysLeft.ToString() + FieldWrapperBridge.CountWrapper(2860);
                 else
-                  this.Text = FieldWrapperBridge.CountWrapper(690) + this.m_ReponseWrapper.FileName;
-                this._State = true;
-                this._Strategy = this.m_ReponseWrapper.FileName;
+                  this.Text = FieldWrapperBridge.CountWrapper(690) + this.saveBoatDialog.FileName;
+                this.hasFile = true;
+                this.currentFile = this.saveBoatDialog.FileName;
               }
             }
             catch (Exception ex)
@@ -73,8 +73,8 @@ namespace dorsanor
 
     protected override void Dispose(bool disposing)
     {
-      if (disposing && this._Context != null)
-        this._Context.Dispose();
+      if (disposing && this.components != null)
+        this.components.Dispose();
       base.Dispose(disposing);
     }
   }

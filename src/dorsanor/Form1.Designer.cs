@@ -16,31 +16,31 @@ namespace dorsanor
         {
             InitializeComponent();
 
-            m_Singleton = SingletonParamsStub.ListParams().IncludeMethod(); // the trial days left, when CreateMethod() says the days lock is on
+            trialDaysLeft = SingletonParamsStub.ListParams().IncludeMethod(); // the trial days left, when CreateMethod() says the days lock is on
             if (SingletonParamsStub.ListParams().CreateMethod())
-                this.Text = FieldWrapperBridge.CountWrapper(2836) + m_Singleton + FieldWrapperBridge.CountWrapper(2860);
+                this.Text = FieldWrapperBridge.CountWrapper(2836) + trialDaysLeft + FieldWrapperBridge.CountWrapper(2860);
             else
                 this.Text = FieldWrapperBridge.CountWrapper(2884);
 
-            m_Definition.SelectedIndex = 0;
+            unitsComboBox.SelectedIndex = 0;
             ChangeComparator(this, EventArgs.Empty);
         }
 
         ///<summary>  METHOD: Plots the chosen quantity of the methods checked on the chart page against speed </summary>
         private void CalcComparator()
         {
-            m_HelperWrapper.Series.Clear();
+            chart.Series.Clear();
             bool force = comboBox2.Text == FieldWrapperBridge.CountWrapper(2012);
-            m_HelperWrapper.ChartAreas[0].AxisX.Title = FieldWrapperBridge.CountWrapper(3094);
-            m_HelperWrapper.ChartAreas[0].AxisY.Title = comboBox2.Text + " " + (force ? label71.Text : label70.Text);
+            chart.ChartAreas[0].AxisX.Title = FieldWrapperBridge.CountWrapper(3094);
+            chart.ChartAreas[0].AxisY.Title = comboBox2.Text + " " + (force ? label71.Text : label70.Text);
 
-            ResultRow[][] results = { @ref, m_Repository, value, predicate, _Dic, m_Listener, attribute, m_Code };
+            ResultRow[][] results = { savitskyResults, savitskyCorrectedResults, transomSternResults, savitskyUpperResults, savitskyLowerResults, holtropMennenResults, crouchResults, gerrResults };
             for (int m = 0; m < MethodIds.Length; m++)
             {
                 if (results[m] == null || !checkedListBox1.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(MethodIds[m])))
                     continue;
 
-                Series series = m_HelperWrapper.Series.Add(FieldWrapperBridge.CountWrapper(MethodIds[m]));
+                Series series = chart.Series.Add(FieldWrapperBridge.CountWrapper(MethodIds[m]));
                 series.ChartType = SeriesChartType.Line;
                 foreach (ResultRow row in results[m])
                 {
@@ -54,12 +54,12 @@ namespace dorsanor
                         series.Points.AddXY(row.speed, y);
                 }
             }
-            m_HelperWrapper.Invalidate();
+            chart.Invalidate();
         }
 
         private void InitializeComponent()
         {
-            _Context = new System.ComponentModel.Container();
+            components = new System.ComponentModel.Container();
             SuspendLayout();
 
             menuStrip1 = new MenuStrip();
@@ -93,99 +93,99 @@ namespace dorsanor
 
             // settings: units, density, viscosity
             groupBox1 = Group(tabPage2, "Settings", 8, 8, 3);
-            m_Definition = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            m_Definition.Items.AddRange(new object[] { FieldWrapperBridge.CountWrapper(474), FieldWrapperBridge.CountWrapper(11556) });
-            m_Definition.SelectedIndexChanged += UpdateUnitLabels;
-            m_Definition.SelectedIndexChanged += UpdateDefaultValues;
-            Row(groupBox1, 0, "units", m_Definition);
-            Row(groupBox1, 1, "density", _Page = new TextBox());
-            Row(groupBox1, 2, "viscosity", _Getter = new TextBox());
+            unitsComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            unitsComboBox.Items.AddRange(new object[] { FieldWrapperBridge.CountWrapper(474), FieldWrapperBridge.CountWrapper(11556) });
+            unitsComboBox.SelectedIndexChanged += UpdateUnitLabels;
+            unitsComboBox.SelectedIndexChanged += UpdateDefaultValues;
+            Row(groupBox1, 0, "units", unitsComboBox);
+            Row(groupBox1, 1, "density", densityTextBox = new TextBox());
+            Row(groupBox1, 2, "viscosity", viscosityTextBox = new TextBox());
 
             // hull
             groupBox2 = Group(tabPage3, "Thrust line", 8, 8, 4);
-            Row(groupBox2, 0, "lce", _Helper = new TextBox(), label4 = new Label());
-            Row(groupBox2, 1, "vce", _Error = new TextBox(), label6 = new Label());
-            Row(groupBox2, 2, "thrust_angle", _Reponse = new TextBox());
-            Row(groupBox2, 3, "drive_loss", m_WrapperDispatcher = new TextBox());
+            Row(groupBox2, 0, "lce", lceTextBox = new TextBox(), label4 = new Label());
+            Row(groupBox2, 1, "vce", vceTextBox = new TextBox(), label6 = new Label());
+            Row(groupBox2, 2, "thrust_angle", thrustAngleTextBox = new TextBox());
+            Row(groupBox2, 3, "drive_loss", driveLossTextBox = new TextBox());
             groupBox3 = Group(tabPage3, "Planing hull", 8, 140, 7);
-            Row(groupBox3, 0, "beta", m_Test = new TextBox());
-            Row(groupBox3, 1, "bc", container = new TextBox(), label13 = new Label());
-            Row(groupBox3, 2, "chine_length", iterator = new TextBox(), label15 = new Label());
-            Row(groupBox3, 3, "ap", m_Mapping = new TextBox(), label16 = new Label());
-            Row(groupBox3, 4, "lcg", _Pool = new TextBox(), label18 = new Label());
-            Row(groupBox3, 5, "vcg", _Account = new TextBox(), label20 = new Label());
-            Row(groupBox3, 6, "shaftDepth", m_QueueWrapper = new TextBox(), label22 = new Label());
+            Row(groupBox3, 0, "beta", betaTextBox = new TextBox());
+            Row(groupBox3, 1, "bc", bcTextBox = new TextBox(), label13 = new Label());
+            Row(groupBox3, 2, "chine_length", chineLengthTextBox = new TextBox(), label15 = new Label());
+            Row(groupBox3, 3, "ap", apTextBox = new TextBox(), label16 = new Label());
+            Row(groupBox3, 4, "lcg", lcgTextBox = new TextBox(), label18 = new Label());
+            Row(groupBox3, 5, "vcg", vcgTextBox = new TextBox(), label20 = new Label());
+            Row(groupBox3, 6, "shaftDepth", shaftDepthTextBox = new TextBox(), label22 = new Label());
             groupBox4 = Group(tabPage3, "Main dimensions", 310, 8, 7);
-            Row(groupBox4, 0, "ie", _Rules = new TextBox());
-            Row(groupBox4, 1, "lwl", m_Producer = new TextBox(), label27 = new Label());
-            Row(groupBox4, 2, "at", m_Role = new TextBox(), label28 = new Label());
-            Row(groupBox4, 3, "bwl", map = new TextBox(), label31 = new Label());
-            Row(groupBox4, 4, "ax", m_Queue = new TextBox(), label32 = new Label());
-            Row(groupBox4, 5, "disp", @struct = new TextBox(), label34 = new Label());
-            Row(groupBox4, 6, "draught", worker = new TextBox(), label36 = new Label());
+            Row(groupBox4, 0, "ie", ieTextBox = new TextBox());
+            Row(groupBox4, 1, "lwl", lwlTextBox = new TextBox(), label27 = new Label());
+            Row(groupBox4, 2, "at", atTextBox = new TextBox(), label28 = new Label());
+            Row(groupBox4, 3, "bwl", bwlTextBox = new TextBox(), label31 = new Label());
+            Row(groupBox4, 4, "ax", axTextBox = new TextBox(), label32 = new Label());
+            Row(groupBox4, 5, "disp", dispTextBox = new TextBox(), label34 = new Label());
+            Row(groupBox4, 6, "draught", draughtTextBox = new TextBox(), label36 = new Label());
 
             // appendages
             groupBox8 = Group(tabPage4, "rudders", 8, 8, 4);
-            Row(groupBox8, 0, "num", _DicWrapper = new TextBox());
-            Row(groupBox8, 1, "chord", repositoryWrapper = new TextBox(), label58 = new Label());
-            Row(groupBox8, 2, "thickness", m_MerchantWrapper = new TextBox(), label60 = new Label());
-            Row(groupBox8, 3, "area", m_StateWrapper = new TextBox(), label61 = new Label());
+            Row(groupBox8, 0, "num", rudderNumTextBox = new TextBox());
+            Row(groupBox8, 1, "chord", rudderChordTextBox = new TextBox(), label58 = new Label());
+            Row(groupBox8, 2, "thickness", rudderThicknessTextBox = new TextBox(), label60 = new Label());
+            Row(groupBox8, 3, "area", rudderAreaTextBox = new TextBox(), label61 = new Label());
             groupBox7 = Group(tabPage4, "shafts", 310, 8, 3);
-            Row(groupBox7, 0, "num", _ProductWrapper = new TextBox());
-            Row(groupBox7, 1, "diameter", _SchemaWrapper = new TextBox(), label53 = new Label());
-            Row(groupBox7, 2, "length", templateWrapper = new TextBox(), label55 = new Label());
+            Row(groupBox7, 0, "num", shaftNumTextBox = new TextBox());
+            Row(groupBox7, 1, "diameter", shaftDiameterTextBox = new TextBox(), label53 = new Label());
+            Row(groupBox7, 2, "length", shaftLengthTextBox = new TextBox(), label55 = new Label());
             groupBox6 = Group(tabPage4, "struts", 8, 150, 4);
-            Row(groupBox6, 0, "num", m_PublisherWrapper = new TextBox());
-            Row(groupBox6, 1, "chord", m_MapperWrapper = new TextBox(), label46 = new Label());
-            Row(groupBox6, 2, "thickness", _ParamsWrapper = new TextBox(), label48 = new Label());
-            Row(groupBox6, 3, "area", m_ConnectionWrapper = new TextBox(), label49 = new Label());
+            Row(groupBox6, 0, "num", strutNumTextBox = new TextBox());
+            Row(groupBox6, 1, "chord", strutChordTextBox = new TextBox(), label46 = new Label());
+            Row(groupBox6, 2, "thickness", strutThicknessTextBox = new TextBox(), label48 = new Label());
+            Row(groupBox6, 3, "area", strutAreaTextBox = new TextBox(), label49 = new Label());
             groupBox5 = Group(tabPage4, "trim_tabs", 310, 150, 4);
-            Row(groupBox5, 0, "num", comparatorWrapper = new TextBox());
-            Row(groupBox5, 1, "chord", attr = new TextBox(), label39 = new Label());
-            Row(groupBox5, 2, "span", param = new TextBox(), label41 = new Label());
-            Row(groupBox5, 3, "deflection", _BroadcasterWrapper = new TextBox());
+            Row(groupBox5, 0, "num", trimTabNumTextBox = new TextBox());
+            Row(groupBox5, 1, "chord", trimTabChordTextBox = new TextBox(), label39 = new Label());
+            Row(groupBox5, 2, "span", trimTabSpanTextBox = new TextBox(), label41 = new Label());
+            Row(groupBox5, 3, "deflection", trimTabDeflectionTextBox = new TextBox());
 
             // air drag
             groupBox9 = Group(tabPage5, "Air drag", 8, 8, 3);
-            Row(groupBox9, 0, "cross_area", testsWrapper = new TextBox(), label64 = new Label());
-            Row(groupBox9, 1, "airDragCoefficient", _ValWrapper = new TextBox());
-            Row(groupBox9, 2, "vcp", _ItemWrapper = new TextBox(), label67 = new Label());
+            Row(groupBox9, 0, "cross_area", crossAreaTextBox = new TextBox(), label64 = new Label());
+            Row(groupBox9, 1, "airDragCoefficient", airDragCoefficientTextBox = new TextBox());
+            Row(groupBox9, 2, "vcp", vcpTextBox = new TextBox(), label67 = new Label());
 
             // propulsion: the propeller variables are typed in when their combo holds CountWrapper(1876)
             groupBox11 = Group(tabPage8, "Propulsion factors", 8, 8, 4);
-            Row(groupBox11, 0, "wake_fraction", m_ServiceWrapper = new TextBox());
-            Row(groupBox11, 1, "thrust_deduction", serializerWrapper = new TextBox());
-            Row(groupBox11, 2, "relative_rotative", configurationWrapper = new TextBox());
+            Row(groupBox11, 0, "wake_fraction", wakeFractionTextBox = new TextBox());
+            Row(groupBox11, 1, "thrust_deduction", thrustDeductionTextBox = new TextBox());
+            Row(groupBox11, 2, "relative_rotative", relativeRotativeTextBox = new TextBox());
             button2 = Add(groupBox11, new Button { Text = "Thrust" }, 150, 98, 80, 24);
             button2.Click += ListComparator;
             groupBox10 = Group(tabPage8, "Thrust", 8, 150, 3);
-            _FactoryWrapper = Add(groupBox10, new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 8, 20, 270, 70);
+            thrustTextBox = Add(groupBox10, new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 8, 20, 270, 70);
             groupBox12 = Group(tabPage8, "propeller", 310, 8, 4);
-            Row(groupBox12, 0, "diameter", m_IdentifierWrapper = new TextBox(), m_IteratorWrapper = PropellerCombo());
-            Row(groupBox12, 1, "pitch", _MockWrapper = new TextBox(), m_FieldWrapper = PropellerCombo());
-            Row(groupBox12, 2, "dar", _BridgeWrapper = new TextBox(), m_PrinterWrapper = PropellerCombo());
-            Row(groupBox12, 3, "blades", messageWrapper = new TextBox());
+            Row(groupBox12, 0, "diameter", diameterTextBox = new TextBox(), diameterComboBox = PropellerCombo());
+            Row(groupBox12, 1, "pitch", pitchTextBox = new TextBox(), pitchComboBox = PropellerCombo());
+            Row(groupBox12, 2, "dar", darTextBox = new TextBox(), darComboBox = PropellerCombo());
+            Row(groupBox12, 3, "blades", bladesTextBox = new TextBox());
             groupBox13 = Group(tabPage8, "engine", 310, 150, 7);
-            Row(groupBox13, 0, "num_of_engines", _MapWrapper = new TextBox());
-            Row(groupBox13, 1, "name", configWrapper = new TextBox());
-            Row(groupBox13, 2, "maxRpm", _ImporterWrapper = new TextBox());
-            Row(groupBox13, 3, "power", interpreterWrapper = new TextBox());
-            Row(groupBox13, 4, "torque", m_ProxyWrapper = new TextBox());
-            Row(groupBox13, 5, "gratio", watcherWrapper = new TextBox(), eventWrapper = PropellerCombo());
-            Row(groupBox13, 6, "propulsiveEfficiency", _MethodDispatcher = new TextBox());
+            Row(groupBox13, 0, "num_of_engines", numOfEnginesTextBox = new TextBox());
+            Row(groupBox13, 1, "name", engineNameTextBox = new TextBox());
+            Row(groupBox13, 2, "maxRpm", maxRpmTextBox = new TextBox());
+            Row(groupBox13, 3, "power", powerTextBox = new TextBox());
+            Row(groupBox13, 4, "torque", torqueTextBox = new TextBox());
+            Row(groupBox13, 5, "gratio", gearRatioTextBox = new TextBox(), gearRatioComboBox = PropellerCombo());
+            Row(groupBox13, 6, "propulsiveEfficiency", propulsiveEfficiencyTextBox = new TextBox());
 
             // calculation: speeds, settings and methods
             groupBox14 = Group(tabPage9, "Calculation", 8, 8, 8);
-            Row(groupBox14, 0, "count", m_TaskDispatcher = new TextBox());
-            Row(groupBox14, 1, "first", _InfoDispatcher = new TextBox());
-            Row(groupBox14, 2, "last", _MapperDispatcher = new TextBox());
-            Row(groupBox14, 3, "marginPercent", m_AuthenticationDispatcher = new TextBox());
-            Row(groupBox14, 4, "correlationAllowance", m_DispatcherDispatcher = new TextBox());
-            Row(groupBox14, 5, "correctionFactor", m_Algo = new TextBox());
-            Row(groupBox14, 6, "filterValue", m_Filter = new TextBox());
+            Row(groupBox14, 0, "count", speedCountTextBox = new TextBox());
+            Row(groupBox14, 1, "first", firstSpeedTextBox = new TextBox());
+            Row(groupBox14, 2, "last", lastSpeedTextBox = new TextBox());
+            Row(groupBox14, 3, "marginPercent", marginTextBox = new TextBox());
+            Row(groupBox14, 4, "correlationAllowance", correlationAllowanceTextBox = new TextBox());
+            Row(groupBox14, 5, "correctionFactor", correctionFactorTextBox = new TextBox());
+            Row(groupBox14, 6, "filterValue", crouchConstantTextBox = new TextBox());
             groupBox15 = Group(tabPage9, "Methods", 310, 8, 8);
-            _SchemaDispatcher = Add(groupBox15, MethodList(), 8, 20, 270, 150);
-            _SchemaDispatcher.SelectedIndexChanged += InstantiateComparator;
+            methodsCheckedListBox = Add(groupBox15, MethodList(), 8, 20, 270, 150);
+            methodsCheckedListBox.SelectedIndexChanged += InstantiateComparator;
             button3 = Add(groupBox15, new Button { Text = "Calculate" }, 8, 180, 100, 24);
             button3.Click += PatchComparator;
             button4 = Add(groupBox15, new Button { Text = "Export..." }, 116, 180, 100, 24);
@@ -196,12 +196,12 @@ namespace dorsanor
             tabPage2.Controls.Add(tabControl3);
             tabPage6 = Page(tabControl3, "Table");
             tabPage7 = Page(tabControl3, "Chart");
-            _TokenWrapper = Add(tabPage6, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 8, 8, 200, 21);
+            resultsComboBox = Add(tabPage6, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 8, 8, 200, 21);
             foreach (int id in MethodIds)
-                _TokenWrapper.Items.Add(FieldWrapperBridge.CountWrapper(id));
-            _TokenWrapper.Items.Add(FieldWrapperBridge.CountWrapper(1900));
-            _TokenWrapper.SelectedIndexChanged += VisitComparator;
-            m_RuleWrapper = Add(tabPage6, new DataGridView { AllowUserToAddRows = false, ReadOnly = true }, 8, 36, 744, 330);
+                resultsComboBox.Items.Add(FieldWrapperBridge.CountWrapper(id));
+            resultsComboBox.Items.Add(FieldWrapperBridge.CountWrapper(1900));
+            resultsComboBox.SelectedIndexChanged += VisitComparator;
+            resultsGridView = Add(tabPage6, new DataGridView { AllowUserToAddRows = false, ReadOnly = true }, 8, 36, 744, 330);
             int[] headers = { 3094, 3108, 3116, 3126, 3148, 3180, 3200, 2012, 2048, 2082, 2108, 3226, 3254, 3284 };
             List<DataGridViewTextBoxColumn> columns = new List<DataGridViewTextBoxColumn>();
             foreach (int id in headers)
@@ -211,7 +211,7 @@ namespace dorsanor
             dataGridViewTextBoxColumn7 = columns[6]; dataGridViewTextBoxColumn8 = columns[7]; dataGridViewTextBoxColumn9 = columns[8];
             dataGridViewTextBoxColumn10 = columns[9]; dataGridViewTextBoxColumn11 = columns[10]; dataGridViewTextBoxColumn12 = columns[11];
             dataGridViewTextBoxColumn13 = columns[12]; dataGridViewTextBoxColumn14 = columns[13];
-            m_RuleWrapper.Columns.AddRange(columns.ToArray());
+            resultsGridView.Columns.AddRange(columns.ToArray());
 
             checkedListBox1 = Add(tabPage7, MethodList(), 8, 8, 160, 150);
             checkedListBox1.SelectedIndexChanged += ResolveComparator;
@@ -221,11 +221,11 @@ namespace dorsanor
             comboBox2.SelectedIndexChanged += ResolveComparator;
             label71 = Add(tabPage7, new Label(), 8, 196, 160, 20);
             label70 = Add(tabPage7, new Label(), 8, 218, 160, 20);
-            m_HelperWrapper = Add(tabPage7, new Chart(), 176, 8, 576, 356);
-            m_HelperWrapper.ChartAreas.Add(new ChartArea());
+            chart = Add(tabPage7, new Chart(), 176, 8, 576, 356);
+            chart.ChartAreas.Add(new ChartArea());
 
-            m_ReponseWrapper = new SaveFileDialog();
-            recordWrapper = new OpenFileDialog();
+            saveBoatDialog = new SaveFileDialog();
+            openBoatDialog = new OpenFileDialog();
 
             ClientSize = new Size(800, 580);
             Controls.Add(tabControl1);

@@ -7,31 +7,31 @@ namespace dorsanor
 {
     public partial class Form1 : Form
     {
-        private Boat _Request;
+        private Boat boat;
 
-        private ResultRow[] @ref;
+        private ResultRow[] savitskyResults;
 
-        private ResultRow[] m_Repository;
+        private ResultRow[] savitskyCorrectedResults;
 
-        private ResultRow[] value;
+        private ResultRow[] transomSternResults;
 
-        private ResultRow[] predicate;
+        private ResultRow[] savitskyUpperResults;
 
-        private ResultRow[] _Dic;
+        private ResultRow[] savitskyLowerResults;
 
-        private ResultRow[] m_Listener;
+        private ResultRow[] holtropMennenResults;
 
-        private ResultRow[] attribute;
+        private ResultRow[] crouchResults;
 
-        private ResultRow[] m_Code;
+        private ResultRow[] gerrResults;
 
-        private bool _State;
+        private bool hasFile;
 
-        private string _Strategy;
+        private string currentFile;
 
-        private int m_Singleton;
+        private int trialDaysLeft;
 
-        private System.ComponentModel.IContainer _Context;
+        private System.ComponentModel.IContainer components;
 
         private MenuStrip menuStrip1;
 
@@ -65,11 +65,11 @@ namespace dorsanor
 
         private GroupBox groupBox1;
 
-        private ComboBox m_Definition;
+        private ComboBox unitsComboBox;
 
-        private TextBox _Page;
+        private TextBox densityTextBox;
 
-        private TextBox _Getter;
+        private TextBox viscosityTextBox;
 
         private Button button1;
 
@@ -91,39 +91,39 @@ namespace dorsanor
 
         private Label label4;
 
-        private TextBox _Helper;
+        private TextBox lceTextBox;
 
         private Label label5;
 
         private Label label6;
 
-        private TextBox _Error;
+        private TextBox vceTextBox;
 
         private Label label7;
 
         private Label label8;
 
-        private TextBox _Reponse;
+        private TextBox thrustAngleTextBox;
 
         private Label label9;
 
         private Label label10;
 
-        private TextBox m_WrapperDispatcher;
+        private TextBox driveLossTextBox;
 
         private GroupBox groupBox3;
 
-        private TextBox m_Test;
+        private TextBox betaTextBox;
 
         private Label label11;
 
-        private TextBox container;
+        private TextBox bcTextBox;
 
         private Label label12;
 
         private Label label13;
 
-        private TextBox iterator;
+        private TextBox chineLengthTextBox;
 
         private Label label14;
 
@@ -131,19 +131,19 @@ namespace dorsanor
 
         private Label label16;
 
-        private TextBox m_Mapping;
+        private TextBox apTextBox;
 
         private Label label17;
 
         private Label label18;
 
-        private TextBox _Pool;
+        private TextBox lcgTextBox;
 
         private Label label19;
 
         private Label label20;
 
-        private TextBox _Account;
+        private TextBox vcgTextBox;
 
         private Label label21;
 
@@ -151,43 +151,43 @@ namespace dorsanor
 
         private Label label23;
 
-        private TextBox m_QueueWrapper;
+        private TextBox shaftDepthTextBox;
 
         private GroupBox groupBox4;
 
         private Label label24;
 
-        private TextBox _Rules;
+        private TextBox ieTextBox;
 
         private Label label25;
 
         private Label label26;
 
-        private TextBox m_Producer;
+        private TextBox lwlTextBox;
 
         private Label label27;
 
         private Label label28;
 
-        private TextBox m_Role;
+        private TextBox atTextBox;
 
         private Label label29;
 
         private Label label30;
 
-        private TextBox map;
+        private TextBox bwlTextBox;
 
         private Label label31;
 
         private Label label32;
 
-        private TextBox m_Queue;
+        private TextBox axTextBox;
 
         private Label label33;
 
         private Label label34;
 
-        private TextBox @struct;
+        private TextBox dispTextBox;
 
         private Label label35;
 
@@ -195,25 +195,25 @@ namespace dorsanor
 
         private Label label37;
 
-        private TextBox worker;
+        private TextBox draughtTextBox;
 
         private TabPage tabPage4;
 
         private GroupBox groupBox5;
 
-        private TextBox comparatorWrapper;
+        private TextBox trimTabNumTextBox;
 
         private Label label38;
 
         private Label label39;
 
-        private TextBox attr;
+        private TextBox trimTabChordTextBox;
 
         private Label label40;
 
         private Label label41;
 
-        private TextBox param;
+        private TextBox trimTabSpanTextBox;
 
         private Label label42;
 
@@ -221,23 +221,23 @@ namespace dorsanor
 
         private Label label44;
 
-        private TextBox _BroadcasterWrapper;
+        private TextBox trimTabDeflectionTextBox;
 
         private GroupBox groupBox6;
 
-        private TextBox m_PublisherWrapper;
+        private TextBox strutNumTextBox;
 
         private Label label45;
 
         private Label label46;
 
-        private TextBox m_MapperWrapper;
+        private TextBox strutChordTextBox;
 
         private Label label47;
 
         private Label label48;
 
-        private TextBox _ParamsWrapper;
+        private TextBox strutThicknessTextBox;
 
         private Label label49;
 
@@ -245,41 +245,41 @@ namespace dorsanor
 
         private Label label51;
 
-        private TextBox m_ConnectionWrapper;
+        private TextBox strutAreaTextBox;
 
         private GroupBox groupBox7;
 
-        private TextBox _ProductWrapper;
+        private TextBox shaftNumTextBox;
 
         private Label label52;
 
         private Label label53;
 
-        private TextBox _SchemaWrapper;
+        private TextBox shaftDiameterTextBox;
 
         private Label label54;
 
         private Label label55;
 
-        private TextBox templateWrapper;
+        private TextBox shaftLengthTextBox;
 
         private Label label56;
 
         private GroupBox groupBox8;
 
-        private TextBox _DicWrapper;
+        private TextBox rudderNumTextBox;
 
         private Label label57;
 
         private Label label58;
 
-        private TextBox repositoryWrapper;
+        private TextBox rudderChordTextBox;
 
         private Label label59;
 
         private Label label60;
 
-        private TextBox m_MerchantWrapper;
+        private TextBox rudderThicknessTextBox;
 
         private Label label61;
 
@@ -287,7 +287,7 @@ namespace dorsanor
 
         private Label label63;
 
-        private TextBox m_StateWrapper;
+        private TextBox rudderAreaTextBox;
 
         private TabPage tabPage5;
 
@@ -295,17 +295,17 @@ namespace dorsanor
 
         private Label label64;
 
-        private TextBox testsWrapper;
+        private TextBox crossAreaTextBox;
 
         private Label label65;
 
-        private TextBox _ValWrapper;
+        private TextBox airDragCoefficientTextBox;
 
         private Label label66;
 
         private Label label67;
 
-        private TextBox _ItemWrapper;
+        private TextBox vcpTextBox;
 
         private Label label68;
 
@@ -313,9 +313,9 @@ namespace dorsanor
 
         private TabPage tabPage6;
 
-        private ComboBox _TokenWrapper;
+        private ComboBox resultsComboBox;
 
-        private DataGridView m_RuleWrapper;
+        private DataGridView resultsGridView;
 
         private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
 
@@ -353,15 +353,15 @@ namespace dorsanor
 
         private ComboBox comboBox2;
 
-        private Chart m_HelperWrapper;
+        private Chart chart;
 
         private Label label70;
 
         private Label label71;
 
-        private SaveFileDialog m_ReponseWrapper;
+        private SaveFileDialog saveBoatDialog;
 
-        private OpenFileDialog recordWrapper;
+        private OpenFileDialog openBoatDialog;
 
         private ColorDialog colorDialog1;
 
@@ -373,7 +373,7 @@ namespace dorsanor
 
         private Label label72;
 
-        private TextBox _FactoryWrapper;
+        private TextBox thrustTextBox;
 
         private GroupBox groupBox11;
 
@@ -383,33 +383,33 @@ namespace dorsanor
 
         private ComboBox comboBox3;
 
-        private TextBox m_ServiceWrapper;
+        private TextBox wakeFractionTextBox;
 
         private Label label75;
 
         private Label label76;
 
-        private TextBox serializerWrapper;
+        private TextBox thrustDeductionTextBox;
 
         private Label label77;
 
         private Label label78;
 
-        private TextBox configurationWrapper;
+        private TextBox relativeRotativeTextBox;
 
         private Button button2;
 
         private GroupBox groupBox12;
 
-        private ComboBox m_IteratorWrapper;
+        private ComboBox diameterComboBox;
 
-        private ComboBox m_FieldWrapper;
+        private ComboBox pitchComboBox;
 
-        private ComboBox m_PrinterWrapper;
+        private ComboBox darComboBox;
 
-        private TextBox m_IdentifierWrapper;
+        private TextBox diameterTextBox;
 
-        private TextBox _MockWrapper;
+        private TextBox pitchTextBox;
 
         private Label label79;
 
@@ -417,11 +417,11 @@ namespace dorsanor
 
         private Label label81;
 
-        private TextBox _BridgeWrapper;
+        private TextBox darTextBox;
 
         private Label label82;
 
-        private TextBox messageWrapper;
+        private TextBox bladesTextBox;
 
         private Label label83;
 
@@ -429,17 +429,17 @@ namespace dorsanor
 
         private Label label84;
 
-        private TextBox _MapWrapper;
+        private TextBox numOfEnginesTextBox;
 
-        private TextBox configWrapper;
+        private TextBox engineNameTextBox;
 
         private Label label85;
 
         private Label label86;
 
-        private TextBox _ImporterWrapper;
+        private TextBox maxRpmTextBox;
 
-        private TextBox interpreterWrapper;
+        private TextBox powerTextBox;
 
         private Label label87;
 
@@ -447,11 +447,11 @@ namespace dorsanor
 
         private Label label89;
 
-        private TextBox m_ProxyWrapper;
+        private TextBox torqueTextBox;
 
         private Label label90;
 
-        private TextBox _MethodDispatcher;
+        private TextBox propulsiveEfficiencyTextBox;
 
         private Label label91;
 
@@ -465,9 +465,9 @@ namespace dorsanor
 
         private Label label94;
 
-        private ComboBox eventWrapper;
+        private ComboBox gearRatioComboBox;
 
-        private TextBox watcherWrapper;
+        private TextBox gearRatioTextBox;
 
         private Label label95;
 
@@ -477,31 +477,31 @@ namespace dorsanor
 
         private GroupBox groupBox14;
 
-        private TextBox m_TaskDispatcher;
+        private TextBox speedCountTextBox;
 
-        private TextBox _InfoDispatcher;
+        private TextBox firstSpeedTextBox;
 
         private Label label97;
 
         private Label label98;
 
-        private TextBox _MapperDispatcher;
+        private TextBox lastSpeedTextBox;
 
         private Label label99;
 
-        private TextBox m_AuthenticationDispatcher;
+        private TextBox marginTextBox;
 
         private Label label100;
 
-        private TextBox m_DispatcherDispatcher;
+        private TextBox correlationAllowanceTextBox;
 
         private Label label101;
 
-        private TextBox m_Algo;
+        private TextBox correctionFactorTextBox;
 
         private Label label102;
 
-        private TextBox m_Filter;
+        private TextBox crouchConstantTextBox;
 
         private Label label103;
 
@@ -517,7 +517,7 @@ namespace dorsanor
 
         private GroupBox groupBox15;
 
-        private CheckedListBox _SchemaDispatcher;
+        private CheckedListBox methodsCheckedListBox;
 
         private Button button3;
 
@@ -531,7 +531,7 @@ namespace dorsanor
             {
                 return;
             }
-            if (m_Definition.Text == FieldWrapperBridge.CountWrapper(474))
+            if (unitsComboBox.Text == FieldWrapperBridge.CountWrapper(474))
             {
                 label71.Text = FieldWrapperBridge.CountWrapper(718);
                 label70.Text = FieldWrapperBridge.CountWrapper(732);
@@ -599,15 +599,15 @@ namespace dorsanor
 
         private void UpdateDefaultValues(object sender, EventArgs e)
         {
-            if (m_Definition.Text == FieldWrapperBridge.CountWrapper(474))
+            if (unitsComboBox.Text == FieldWrapperBridge.CountWrapper(474))
             {
-                _Getter.Text = FieldWrapperBridge.CountWrapper(830);
-                _Page.Text = FieldWrapperBridge.CountWrapper(842);
+                viscosityTextBox.Text = FieldWrapperBridge.CountWrapper(830);
+                densityTextBox.Text = FieldWrapperBridge.CountWrapper(842);
             }
             else
             {
-                _Getter.Text = FieldWrapperBridge.CountWrapper(862);
-                _Page.Text = FieldWrapperBridge.CountWrapper(874);
+                viscosityTextBox.Text = FieldWrapperBridge.CountWrapper(862);
+                densityTextBox.Text = FieldWrapperBridge.CountWrapper(874);
             }
         }
     }
