@@ -10,13 +10,13 @@ namespace dorsanor
 {
     public partial class Form1 : Form
     {
-        private void PatchComparator(object e, EventArgs j)
+        private void Calculate(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(52))
             {
                 return;
             }
-            AwakeComparator();
+            ReadBoat();
             int count;
             Int32.TryParse(speedCountTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out count);
             count = Math.Max(count, 0); // no point count, no points
@@ -26,38 +26,38 @@ namespace dorsanor
             double last;
             Double.TryParse(lastSpeedTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out last);
 
-            double pageValue;
-            Double.TryParse(densityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out pageValue);
+            double density;
+            Double.TryParse(densityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out density);
 
-            double getterValue;
-            Double.TryParse(viscosityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out getterValue);
+            double viscosity;
+            Double.TryParse(viscosityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out viscosity);
 
-            double authenticationValue;
-            Double.TryParse(marginTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out authenticationValue);
+            double marginPercent;
+            Double.TryParse(marginTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out marginPercent);
 
-            double methodValue;
-            Double.TryParse(propulsiveEfficiencyTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out methodValue);
+            double propulsiveEfficiency;
+            Double.TryParse(propulsiveEfficiencyTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out propulsiveEfficiency);
 
-            double valValue;
-            Double.TryParse(airDragCoefficientTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out valValue);
+            double airDragCoefficient;
+            Double.TryParse(airDragCoefficientTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out airDragCoefficient);
 
-            double dispatcherValue;
-            Double.TryParse(correlationAllowanceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out dispatcherValue);
+            double correlationAllowance;
+            Double.TryParse(correlationAllowanceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out correlationAllowance);
 
-            double algoValue;
-            Double.TryParse(correctionFactorTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out algoValue);
+            double correctionFactor;
+            Double.TryParse(correctionFactorTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out correctionFactor);
 
-            double filterValue;
-            Double.TryParse(crouchConstantTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out filterValue);
+            double crouchConstant;
+            Double.TryParse(crouchConstantTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out crouchConstant);
 
-            bool checkObjective = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(892));    //obj func
-            bool checkConstraint = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(912));     //con
-            bool checkEqConstraint = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(960));   //eq con
-            bool checkMax = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1000));  //max
-            bool checkMin = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1022)); //min
-            bool checkMinThrust = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1044));     //min thrust
-            bool checkTrimForward = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1068)); //trim forward
-            bool checkTrimBackward = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1084)); //trim backward
+            bool checkSavitsky = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(892));
+            bool checkSavitskyCorrected = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(912));
+            bool checkTransomStern = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(960));
+            bool checkSavitskyUpper = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1000));
+            bool checkSavitskyLower = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1022));
+            bool checkHoltropMennen = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1044));
+            bool checkCrouch = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1068));
+            bool checkGerr = methodsCheckedListBox.CheckedItems.Contains(FieldWrapperBridge.CountWrapper(1084));
 
 
 
@@ -89,18 +89,18 @@ namespace dorsanor
 
 
 
-            if (checkObjective) //objective function
+            if (checkSavitsky)
             {
-                SavitskyMethod c = new SavitskyMethod(boat, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, false);
+                SavitskyMethod c = new SavitskyMethod(boat, density, viscosity, correlationAllowance, correctionFactor, airDragCoefficient, marginPercent, propulsiveEfficiency, false);
                 for (int i = 0; i < count; i++)
                 {
 
                     savitskyResults[i] = c.Calculate(points[i]);
                 }
             }
-            if (checkConstraint) //constrain
+            if (checkSavitskyCorrected)
             {
-                SavitskyMethod c = new SavitskyMethod(boat, pageValue, getterValue, dispatcherValue, algoValue, valValue, authenticationValue, methodValue, true);
+                SavitskyMethod c = new SavitskyMethod(boat, density, viscosity, correlationAllowance, correctionFactor, airDragCoefficient, marginPercent, propulsiveEfficiency, true);
                 for (int i = 0; i < count; i++)
                 {
 
@@ -108,18 +108,18 @@ namespace dorsanor
                 }
 
             }
-            if (checkMax)
+            if (checkSavitskyUpper)
             {
-                SavitskyShortMethod c = new SavitskyShortMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, false);
+                SavitskyShortMethod c = new SavitskyShortMethod(boat, density, viscosity, correlationAllowance, airDragCoefficient, marginPercent, propulsiveEfficiency, false);
                 for (int i = 0; i < count; i++)
                 {
 
                     savitskyUpperResults[i] = c.Calculate(points[i]);
                 }
             }
-            if (checkMin)
+            if (checkSavitskyLower)
             {
-                SavitskyShortMethod c = new SavitskyShortMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue, true);
+                SavitskyShortMethod c = new SavitskyShortMethod(boat, density, viscosity, correlationAllowance, airDragCoefficient, marginPercent, propulsiveEfficiency, true);
                 for (int i = 0; i < count; i++)
                 {
 
@@ -127,18 +127,18 @@ namespace dorsanor
                 }
 
             }
-            if (checkEqConstraint)
+            if (checkTransomStern)
             {
-                TransomSternMethod c = new TransomSternMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
+                TransomSternMethod c = new TransomSternMethod(boat, density, viscosity, correlationAllowance, airDragCoefficient, marginPercent, propulsiveEfficiency);
                 for (int i = 0; i < count; i++)
                 {
 
                     transomSternResults[i] = c.Calculate(points[i]);
                 }
             }
-            if (checkMinThrust) //min thrust
+            if (checkHoltropMennen)
             {
-                HoltropMennenMethod c = new HoltropMennenMethod(boat, pageValue, getterValue, dispatcherValue, valValue, authenticationValue, methodValue);
+                HoltropMennenMethod c = new HoltropMennenMethod(boat, density, viscosity, correlationAllowance, airDragCoefficient, marginPercent, propulsiveEfficiency);
                 for (int i = 0; i < count; i++)
                 {
 
@@ -146,18 +146,18 @@ namespace dorsanor
                 }
 
             }
-            if (checkTrimForward) //trim forward
+            if (checkCrouch)
             {
-                CrouchMethod c = new CrouchMethod(boat, pageValue, getterValue, valValue, authenticationValue, methodValue, filterValue);
+                CrouchMethod c = new CrouchMethod(boat, density, viscosity, airDragCoefficient, marginPercent, propulsiveEfficiency, crouchConstant);
                 for (int i = 0; i < count; i++)
                 {
 
                     crouchResults[i] = c.Calculate(points[i]);
                 }
             }
-            if (checkTrimBackward) //trim backward
+            if (checkGerr)
             {
-                GerrMethod c = new GerrMethod(boat, pageValue, getterValue, valValue, authenticationValue, methodValue);
+                GerrMethod c = new GerrMethod(boat, density, viscosity, airDragCoefficient, marginPercent, propulsiveEfficiency);
                 for (int i = 0; i < count; i++)
                 {
 
@@ -192,19 +192,19 @@ namespace dorsanor
 
 
 
-            UpdateComparator();
-            CalcComparator();
+            FillResultsGrid();
+            PlotChart();
 
         }
 
-        private void ListComparator(object e, EventArgs j)
+        private void ShowThrust(object sender, EventArgs e)
         {
-            AwakeComparator();
-            double i = boat.propeller.thrust(boat, 2.5, 2600, 30, 1, 1, 0.75);
-            thrustTextBox.AppendText(i.ToString());
+            ReadBoat();
+            double thrust = boat.propeller.thrust(boat, 2.5, 2600, 30, 1, 1, 0.75);
+            thrustTextBox.AppendText(thrust.ToString());
 
         }
-        private void ChangeComparator(object e, EventArgs j)
+        private void EnablePropellerBoxes(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(56))
             {
@@ -246,123 +246,123 @@ namespace dorsanor
             }
 
         }
-        private void AwakeComparator()
+        private void ReadBoat()
         {
             if (FieldWrapperBridge.QueryWrapper(60))
             {
-                string mode = unitsComboBox.Text;
+                string units = unitsComboBox.Text;
 
-                double pageValue = 0;
-                Double.TryParse(densityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out pageValue);
-                double producerValue = 0;
-                Double.TryParse(lwlTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out producerValue);
-                double mapValue = 0;
-                Double.TryParse(bwlTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out mapValue);
-                double workerValue = 0;
-                Double.TryParse(draughtTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out workerValue);
-                double containerValue = 0;
-                Double.TryParse(bcTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out containerValue);
-                double testValue = 0;
-                Double.TryParse(betaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out testValue);
-                double iteratorValue = 0;
-                Double.TryParse(chineLengthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out iteratorValue);
-                double mappingValue = 0;
-                Double.TryParse(apTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out mappingValue);
-                double roleValue = 0;
-                Double.TryParse(atTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out roleValue);
-                double queueValue = 0;
-                Double.TryParse(axTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out queueValue);
-                double rulesValue = 0;
-                Double.TryParse(ieTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rulesValue);
-                double structValue = 0;
-                Double.TryParse(dispTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out structValue);
-                double poolValue = 0;
-                Double.TryParse(lcgTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out poolValue);
-                double accountValue = 0;
-                Double.TryParse(vcgTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out accountValue);
-                double helperValue = 0;
-                Double.TryParse(lceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out helperValue);
-                double errorValue = 0;
-                Double.TryParse(vceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out errorValue);
-                double reponseValue = 0;
-                Double.TryParse(thrustAngleTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out reponseValue);
-                double testsValue = 0;
-                Double.TryParse(crossAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out testsValue);
+                double density = 0;
+                Double.TryParse(densityTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out density);
+                double lwl = 0;
+                Double.TryParse(lwlTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out lwl);
+                double bwl = 0;
+                Double.TryParse(bwlTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out bwl);
+                double draught = 0;
+                Double.TryParse(draughtTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out draught);
+                double bc = 0;
+                Double.TryParse(bcTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out bc);
+                double beta = 0;
+                Double.TryParse(betaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out beta);
+                double chineLength = 0;
+                Double.TryParse(chineLengthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out chineLength);
+                double ap = 0;
+                Double.TryParse(apTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out ap);
+                double at = 0;
+                Double.TryParse(atTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out at);
+                double ax = 0;
+                Double.TryParse(axTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out ax);
+                double ie = 0;
+                Double.TryParse(ieTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out ie);
+                double disp = 0;
+                Double.TryParse(dispTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out disp);
+                double lcg = 0;
+                Double.TryParse(lcgTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out lcg);
+                double vcg = 0;
+                Double.TryParse(vcgTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out vcg);
+                double lce = 0;
+                Double.TryParse(lceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out lce);
+                double vce = 0;
+                Double.TryParse(vceTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out vce);
+                double thrustAngle = 0;
+                Double.TryParse(thrustAngleTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out thrustAngle);
+                double crossArea = 0;
+                Double.TryParse(crossAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out crossArea);
 
-                double itemValue = 0;
-                Double.TryParse(vcpTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out itemValue);
-                double serviceValue = 0;
-                Double.TryParse(wakeFractionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out serviceValue);
-                double serializerValue = 0;
-                Double.TryParse(thrustDeductionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out serializerValue);
-                double configurationValue = 0;
-                Double.TryParse(relativeRotativeTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out configurationValue);
-                double wrapperValue = 0;
-                Double.TryParse(driveLossTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out wrapperValue);
+                double vcp = 0;
+                Double.TryParse(vcpTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out vcp);
+                double wakeFraction = 0;
+                Double.TryParse(wakeFractionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out wakeFraction);
+                double thrustDeduction = 0;
+                Double.TryParse(thrustDeductionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out thrustDeduction);
+                double relativeRotative = 0;
+                Double.TryParse(relativeRotativeTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out relativeRotative);
+                double driveLoss = 0;
+                Double.TryParse(driveLossTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out driveLoss);
 
                 int rudderCount = 0;
                 Int32.TryParse(rudderNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderCount);
-                double rudderValue1 = 0;
-                Double.TryParse(rudderChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue1);
-                double rudderValue2 = 0;
-                Double.TryParse(rudderThicknessTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue2);
-                double rudderValue3 = 0;
-                Double.TryParse(rudderAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderValue3);
+                double rudderChord = 0;
+                Double.TryParse(rudderChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderChord);
+                double rudderThickness = 0;
+                Double.TryParse(rudderThicknessTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderThickness);
+                double rudderArea = 0;
+                Double.TryParse(rudderAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out rudderArea);
 
                 int shaftCount = 0;
                 Int32.TryParse(shaftNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftCount);
-                double shaftValue1 = 0;
-                Double.TryParse(shaftDiameterTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftValue1);
-                double shaftValue2 = 0;
-                Double.TryParse(shaftLengthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftValue2);
+                double shaftDiameter = 0;
+                Double.TryParse(shaftDiameterTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftDiameter);
+                double shaftLength = 0;
+                Double.TryParse(shaftLengthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftLength);
 
                 int strutCount = 0;
                 Int32.TryParse(strutNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutCount);
-                double strutValue1 = 0;
-                Double.TryParse(strutChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue1);
-                double strutValue2 = 0;
-                Double.TryParse(strutThicknessTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue2);
-                double strutValue3 = 0;
-                Double.TryParse(strutAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutValue3);
+                double strutChord = 0;
+                Double.TryParse(strutChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutChord);
+                double strutThickness = 0;
+                Double.TryParse(strutThicknessTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutThickness);
+                double strutArea = 0;
+                Double.TryParse(strutAreaTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out strutArea);
 
                 int trimtabCount = 0;
                 int.TryParse(trimTabNumTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabCount);
-                double trimtabValue1 = 0;
-                Double.TryParse(trimTabChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue1);
-                double trimtabValue2 = 0;
-                Double.TryParse(trimTabSpanTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue2);
-                double trimtabValue3 = 0;
-                Double.TryParse(trimTabDeflectionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabValue3);
+                double trimtabChord = 0;
+                Double.TryParse(trimTabChordTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabChord);
+                double trimtabSpan = 0;
+                Double.TryParse(trimTabSpanTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabSpan);
+                double trimtabDeflection = 0;
+                Double.TryParse(trimTabDeflectionTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out trimtabDeflection);
 
                 int engineCount = 0;
                 Int32.TryParse(numOfEnginesTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineCount);
-                int engineDefault = 700;
-                int engineValue = 0;
-                Int32.TryParse(maxRpmTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue);
-                double engineValue1 = 0;
-                Double.TryParse(powerTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue1);
-                double engineValue2 = 0;
-                Double.TryParse(torqueTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out engineValue2);
+                int minRpm = 700;
+                int maxRpm = 0;
+                Int32.TryParse(maxRpmTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out maxRpm);
+                double power = 0;
+                Double.TryParse(powerTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out power);
+                double torque = 0;
+                Double.TryParse(torqueTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out torque);
 
                 string engineName = engineNameTextBox.Text;
-                int propellerCount = 0;
-                Int32.TryParse(bladesTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out propellerCount);
-                double propellerValue = 0;
-                Double.TryParse(shaftDepthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out propellerValue);
+                int blades = 0;
+                Int32.TryParse(bladesTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out blades);
+                double shaftDepth = 0;
+                Double.TryParse(shaftDepthTextBox.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out shaftDepth);
 
 
 
-                Rudder rudder = new Rudder(mode, rudderCount, rudderValue1, rudderValue2, rudderValue3);
-                Strut strut = new Strut(mode, strutCount, strutValue1, strutValue2, strutValue3);
-                Shaft shaft = new Shaft(mode, shaftCount, shaftValue1, shaftValue2);
-                Trimtab trimtab = new Trimtab(mode, trimtabCount, trimtabValue1, trimtabValue2, trimtabValue3);
-                Propeller propeller = new Propeller(mode, pageValue, FieldWrapperBridge.CountWrapper(1888), propellerCount, propellerValue);
-                Engine engine = new Engine(mode, engineCount, engineName, engineValue, engineDefault, engineValue1, engineValue2);
-                boat = new Boat(mode, producerValue, mapValue, workerValue, containerValue, testValue, iteratorValue, mappingValue, roleValue, queueValue, rulesValue, structValue, poolValue, accountValue, helperValue, errorValue, reponseValue, testsValue, itemValue, serviceValue, serializerValue, configurationValue, rudder, shaft, strut, trimtab, propeller, engine, wrapperValue);
+                Rudder rudder = new Rudder(units, rudderCount, rudderChord, rudderThickness, rudderArea);
+                Strut strut = new Strut(units, strutCount, strutChord, strutThickness, strutArea);
+                Shaft shaft = new Shaft(units, shaftCount, shaftDiameter, shaftLength);
+                Trimtab trimtab = new Trimtab(units, trimtabCount, trimtabChord, trimtabSpan, trimtabDeflection);
+                Propeller propeller = new Propeller(units, density, FieldWrapperBridge.CountWrapper(1888), blades, shaftDepth);
+                Engine engine = new Engine(units, engineCount, engineName, maxRpm, minRpm, power, torque);
+                boat = new Boat(units, lwl, bwl, draught, bc, beta, chineLength, ap, at, ax, ie, disp, lcg, vcg, lce, vce, thrustAngle, crossArea, vcp, wakeFraction, thrustDeduction, relativeRotative, rudder, shaft, strut, trimtab, propeller, engine, driveLoss);
             }
 
         }
-        private void UpdateComparator()
+        private void FillResultsGrid()
         {
             if (FieldWrapperBridge.QueryWrapper(64))
             {

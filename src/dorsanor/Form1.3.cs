@@ -10,18 +10,18 @@ namespace dorsanor
 {
     public partial class Form1 : Form
     {
-        private void VisitComparator(object e, EventArgs j)
+        private void UpdateResultsGrid(object sender, EventArgs e)
         {
-            UpdateComparator();
+            FillResultsGrid();
         }
 
-        private void ResolveComparator(object e, EventArgs j)
+        private void UpdateChart(object sender, EventArgs e)
         {
-            CalcComparator();
+            PlotChart();
         }
 
         ///<summary>  METHOD: Enables the input boxes needed by the checked calculation methods </summary>
-        private void InstantiateComparator(object e, EventArgs j)
+        private void EnableMethodInputs(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(72)) return;
 
@@ -118,13 +118,13 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Quits the application </summary>
-        private void QueryComparator(object e, EventArgs j)
+        private void ExitProgram(object sender, EventArgs e)
         {
             Application.Exit();
         }
 
         ///<summary>  METHOD: Offers to save the current boat data, then starts a new, empty scenario </summary>
-        private void OrderComparator(object e, EventArgs j)
+        private void NewBoat(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(76))
             {
@@ -133,7 +133,7 @@ namespace dorsanor
                 {
                     if (hasFile)
                     {
-                        AwakeComparator();
+                        ReadBoat();
 
                         try
                         {
@@ -153,7 +153,7 @@ namespace dorsanor
 
                     else
                     {
-                        AwakeComparator();
+                        ReadBoat();
 
                         try
                         {
@@ -191,12 +191,12 @@ namespace dorsanor
                 else
                     this.Text = FieldWrapperBridge.CountWrapper(2884);
 
-                CompareComparator();
+                ClearBoxes();
             }
         }
 
         ///<summary>  METHOD: Clears all boat data input boxes </summary>
-        private void CompareComparator()
+        private void ClearBoxes()
         {
             if (FieldWrapperBridge.QueryWrapper(80)) return;
 
@@ -244,13 +244,13 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Saves the boat data to the current file, or asks for a file name when there is none </summary>
-        private void CountComparator(object e, EventArgs j)
+        private void SaveBoat(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(84))
             {
                 if (hasFile)
                 {
-                    AwakeComparator();
+                    ReadBoat();
 
                     try
                     {
@@ -270,7 +270,7 @@ namespace dorsanor
 
                 else
                 {
-                    AwakeComparator();
+                    ReadBoat();
 
                     try
                     {
@@ -309,11 +309,11 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Saves the boat data under a new file name </summary>
-        private void InvokeComparator(object e, EventArgs j)
+        private void SaveBoatAs(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(88))
             {
-                AwakeComparator();
+                ReadBoat();
 
                 try
                 {
@@ -352,7 +352,7 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Offers to save the current boat data, then opens an existing boat data file </summary>
-        private void CallComparator(object e, EventArgs j)
+        private void OpenBoat(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(92)) return;
 
@@ -360,7 +360,7 @@ namespace dorsanor
             {
                 if (hasFile)
                 {
-                    AwakeComparator();
+                    ReadBoat();
 
                     try
                     {
@@ -387,7 +387,7 @@ namespace dorsanor
 
                 else
                 {
-                    AwakeComparator();
+                    ReadBoat();
 
                     try
                     {
@@ -441,7 +441,7 @@ namespace dorsanor
                 else
                     this.Text = FieldWrapperBridge.CountWrapper(690) + openBoatDialog.FileName;
 
-                DisableComparator();
+                FillBoxes();
 
                 hasFile = true;
 
@@ -454,7 +454,7 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Fills the input boxes from the loaded boat data </summary>
-        private void DisableComparator()
+        private void FillBoxes()
         {
             if (FieldWrapperBridge.QueryWrapper(96)) return;
 
@@ -499,14 +499,14 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Shows the information window </summary>
-        private void ConcatComparator(object e, EventArgs j)
+        private void ShowInfo(object sender, EventArgs e)
         {
             InfoWindow infoForm = new InfoWindow();
             infoForm.Show();
         }
 
         ///<summary>  METHOD: Appends the results of the selected calculation method to a delimited text file </summary>
-        private void LoginComparator(object e, EventArgs j)
+        private void ExportResults(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(100)) return;
 
@@ -606,7 +606,7 @@ namespace dorsanor
         }
 
         ///<summary>  METHOD: Saves an image of the chart as a PNG file </summary>
-        private void TestComparator(object e, EventArgs j)
+        private void SaveChartImage(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Title = FieldWrapperBridge.CountWrapper(3304);

@@ -10,7 +10,7 @@ namespace dorsanor
 {
   public partial class Form1 : Form
   {
-    private void ForgotComparator(object sender, FormClosedEventArgs e)
+    private void OfferSaveOnClose(object sender, FormClosedEventArgs e)
     {
       if (FieldWrapperBridge.QueryWrapper(104))
       {
@@ -18,7 +18,7 @@ namespace dorsanor
         {
           if (this.hasFile)
           {
-            this.AwakeComparator();
+            this.ReadBoat();
             try
             {
               Type boatType = typeof (Boat);
@@ -39,7 +39,7 @@ namespace dorsanor
           }
           else
           {
-            this.AwakeComparator();
+            this.ReadBoat();
             try
             {
               Type boatType = typeof (Boat);
@@ -69,7 +69,7 @@ namespace dorsanor
       }
     }
 
-    private void SearchComparator(object sender, EventArgs e) => Process.Start(FieldWrapperBridge.CountWrapper(3384));
+    private void ShowHelp(object sender, EventArgs e) => Process.Start(FieldWrapperBridge.CountWrapper(3384));
 
     protected override void Dispose(bool disposing)
     {

@@ -23,11 +23,11 @@ namespace dorsanor
                 this.Text = FieldWrapperBridge.CountWrapper(2884);
 
             unitsComboBox.SelectedIndex = 0;
-            ChangeComparator(this, EventArgs.Empty);
+            EnablePropellerBoxes(this, EventArgs.Empty);
         }
 
         ///<summary>  METHOD: Plots the chosen quantity of the methods checked on the chart page against speed </summary>
-        private void CalcComparator()
+        private void PlotChart()
         {
             chart.Series.Clear();
             bool force = comboBox2.Text == FieldWrapperBridge.CountWrapper(2012);
@@ -64,18 +64,18 @@ namespace dorsanor
 
             menuStrip1 = new MenuStrip();
             toolStripMenuItem1 = new ToolStripMenuItem("&File");
-            toolStripMenuItem2 = new ToolStripMenuItem("&New", null, OrderComparator);
-            toolStripMenuItem3 = new ToolStripMenuItem("&Open...", null, CallComparator);
-            toolStripMenuItem4 = new ToolStripMenuItem("&Save", null, CountComparator);
-            toolStripMenuItem5 = new ToolStripMenuItem("Save &As...", null, InvokeComparator);
+            toolStripMenuItem2 = new ToolStripMenuItem("&New", null, NewBoat);
+            toolStripMenuItem3 = new ToolStripMenuItem("&Open...", null, OpenBoat);
+            toolStripMenuItem4 = new ToolStripMenuItem("&Save", null, SaveBoat);
+            toolStripMenuItem5 = new ToolStripMenuItem("Save &As...", null, SaveBoatAs);
             toolStripSeparator1 = new ToolStripSeparator();
-            toolStripMenuItem6 = new ToolStripMenuItem("&Export results...", null, LoginComparator);
-            toolStripMenuItem7 = new ToolStripMenuItem("Save &chart image...", null, TestComparator);
+            toolStripMenuItem6 = new ToolStripMenuItem("&Export results...", null, ExportResults);
+            toolStripMenuItem7 = new ToolStripMenuItem("Save &chart image...", null, SaveChartImage);
             toolStripSeparator2 = new ToolStripSeparator();
-            toolStripMenuItem8 = new ToolStripMenuItem("E&xit", null, QueryComparator);
+            toolStripMenuItem8 = new ToolStripMenuItem("E&xit", null, ExitProgram);
             toolStripMenuItem9 = new ToolStripMenuItem("&Help");
-            toolStripMenuItem10 = new ToolStripMenuItem("&Info", null, ConcatComparator);
-            toolStripMenuItem11 = new ToolStripMenuItem("&Help", null, SearchComparator);
+            toolStripMenuItem10 = new ToolStripMenuItem("&Info", null, ShowInfo);
+            toolStripMenuItem11 = new ToolStripMenuItem("&Help", null, ShowHelp);
             toolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItem2, toolStripMenuItem3, toolStripMenuItem4, toolStripMenuItem5, toolStripSeparator1, toolStripMenuItem6, toolStripMenuItem7, toolStripSeparator2, toolStripMenuItem8 });
             toolStripMenuItem9.DropDownItems.AddRange(new ToolStripItem[] { toolStripMenuItem10, toolStripMenuItem11 });
             menuStrip1.Items.AddRange(new ToolStripItem[] { toolStripMenuItem1, toolStripMenuItem9 });
@@ -157,7 +157,7 @@ namespace dorsanor
             Row(groupBox11, 1, "thrust_deduction", thrustDeductionTextBox = new TextBox());
             Row(groupBox11, 2, "relative_rotative", relativeRotativeTextBox = new TextBox());
             button2 = Add(groupBox11, new Button { Text = "Thrust" }, 150, 98, 80, 24);
-            button2.Click += ListComparator;
+            button2.Click += ShowThrust;
             groupBox10 = Group(tabPage8, "Thrust", 8, 150, 3);
             thrustTextBox = Add(groupBox10, new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 8, 20, 270, 70);
             groupBox12 = Group(tabPage8, "propeller", 310, 8, 4);
@@ -185,11 +185,11 @@ namespace dorsanor
             Row(groupBox14, 6, "filterValue", crouchConstantTextBox = new TextBox());
             groupBox15 = Group(tabPage9, "Methods", 310, 8, 8);
             methodsCheckedListBox = Add(groupBox15, MethodList(), 8, 20, 270, 150);
-            methodsCheckedListBox.SelectedIndexChanged += InstantiateComparator;
+            methodsCheckedListBox.SelectedIndexChanged += EnableMethodInputs;
             button3 = Add(groupBox15, new Button { Text = "Calculate" }, 8, 180, 100, 24);
-            button3.Click += PatchComparator;
+            button3.Click += Calculate;
             button4 = Add(groupBox15, new Button { Text = "Export..." }, 116, 180, 100, 24);
-            button4.Click += LoginComparator;
+            button4.Click += ExportResults;
 
             // results: table and chart
             tabControl3 = new TabControl { Bounds = new Rectangle(8, 124, 770, 400) };
@@ -200,7 +200,7 @@ namespace dorsanor
             foreach (int id in MethodIds)
                 resultsComboBox.Items.Add(FieldWrapperBridge.CountWrapper(id));
             resultsComboBox.Items.Add(FieldWrapperBridge.CountWrapper(1900));
-            resultsComboBox.SelectedIndexChanged += VisitComparator;
+            resultsComboBox.SelectedIndexChanged += UpdateResultsGrid;
             resultsGridView = Add(tabPage6, new DataGridView { AllowUserToAddRows = false, ReadOnly = true }, 8, 36, 744, 330);
             int[] headers = { 3094, 3108, 3116, 3126, 3148, 3180, 3200, 2012, 2048, 2082, 2108, 3226, 3254, 3284 };
             List<DataGridViewTextBoxColumn> columns = new List<DataGridViewTextBoxColumn>();
@@ -214,11 +214,11 @@ namespace dorsanor
             resultsGridView.Columns.AddRange(columns.ToArray());
 
             checkedListBox1 = Add(tabPage7, MethodList(), 8, 8, 160, 150);
-            checkedListBox1.SelectedIndexChanged += ResolveComparator;
+            checkedListBox1.SelectedIndexChanged += UpdateChart;
             comboBox2 = Add(tabPage7, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 8, 166, 160, 21);
             comboBox2.Items.AddRange(new object[] { FieldWrapperBridge.CountWrapper(2012), FieldWrapperBridge.CountWrapper(2048), FieldWrapperBridge.CountWrapper(2082), FieldWrapperBridge.CountWrapper(2108) });
             comboBox2.SelectedIndex = 0;
-            comboBox2.SelectedIndexChanged += ResolveComparator;
+            comboBox2.SelectedIndexChanged += UpdateChart;
             label71 = Add(tabPage7, new Label(), 8, 196, 160, 20);
             label70 = Add(tabPage7, new Label(), 8, 218, 160, 20);
             chart = Add(tabPage7, new Chart(), 176, 8, 576, 356);
@@ -231,7 +231,7 @@ namespace dorsanor
             Controls.Add(tabControl1);
             Controls.Add(menuStrip1);
             MainMenuStrip = menuStrip1;
-            FormClosed += ForgotComparator;
+            FormClosed += OfferSaveOnClose;
             ResumeLayout(false);
             PerformLayout();
         }
@@ -269,7 +269,7 @@ namespace dorsanor
         {
             ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             combo.Items.AddRange(new object[] { FieldWrapperBridge.CountWrapper(1876), FieldWrapperBridge.CountWrapper(1888) });
-            combo.SelectedIndexChanged += ChangeComparator;
+            combo.SelectedIndexChanged += EnablePropellerBoxes;
             return combo;
         }
 

@@ -16,7 +16,7 @@ namespace dorsanor.Tests
         // round-bilge boat inside TransomSternMethod's ranges: L / V^0.33 = 5.45, L / B = 4, At / Ax = 0.5, ie = 15 deg
         private static Boat RoundBilge() => new Boat { units = FieldWrapperBridge.CountWrapper(11556), lwl = 40, bwl = 10, draught = 2.5, at = 8.1, ax = 16.25, ie = 15, disp = 26900 };
 
-        // the row of a method, constructed and called as PatchComparator does
+        // the row of a method, constructed and called as Calculate does
         private static ResultRow Row(int method, double speed)
         {
             switch (method)

@@ -28,7 +28,7 @@ namespace dorsanor.Tests
             for (int i = 0; i < boxes.Length; i += 2)
                 Get<TextBox>(boxes[i]).Text = boxes[i + 1];
             Get<CheckedListBox>("methodsCheckedListBox").SetItemChecked(2, true);
-            Run(form, "PatchComparator", null, EventArgs.Empty);
+            Run(form, "Calculate", null, EventArgs.Empty);
             Get<ComboBox>("resultsComboBox").SelectedIndex = 2;
         }
 
@@ -54,7 +54,7 @@ namespace dorsanor.Tests
 
             // no point count (empty, zero or not a number) gives no rows
             Get<TextBox>("speedCountTextBox").Text = "";
-            Run(form, "PatchComparator", null, EventArgs.Empty);
+            Run(form, "Calculate", null, EventArgs.Empty);
             Get<ComboBox>("resultsComboBox").SelectedIndex = 2;
             Assert.Equal(0, grid.Rows.Count);
         }
@@ -123,17 +123,17 @@ namespace dorsanor.Tests
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             typeof(Form1).GetField("hasFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
             typeof(Form1).GetField("currentFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
-            Run(form, "CountComparator", null, EventArgs.Empty); // Save to the boat's file
-            Run(form, "ListComparator", null, EventArgs.Empty); // the thrust check
+            Run(form, "SaveBoat", null, EventArgs.Empty); // Save to the boat's file
+            Run(form, "ShowThrust", null, EventArgs.Empty); // the thrust check
             double shown = double.Parse(Get<TextBox>("thrustTextBox").Text);
 
             using (Form1 opened = new Form1())
             {
-                // Open reads the file as CallComparator does, after its dialogs
+                // Open reads the file as OpenBoat does, after its dialogs
                 using (StreamReader reader = new StreamReader(file))
                     typeof(Form1).GetField("boat", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(opened, new System.Xml.Serialization.XmlSerializer(typeof(Boat)).Deserialize(reader));
                 File.Delete(file);
-                Run(opened, "DisableComparator");
+                Run(opened, "FillBoxes");
 
                 foreach (string box in new[] { "lwlTextBox", "bwlTextBox", "draughtTextBox", "bcTextBox", "betaTextBox", "chineLengthTextBox", "apTextBox", "atTextBox", "axTextBox", "ieTextBox", "dispTextBox", "lcgTextBox", "crossAreaTextBox", "rudderNumTextBox", "rudderChordTextBox", "driveLossTextBox" })
                     Assert.Equal(Get<TextBox>(box).Text, Get<TextBox>(box, opened).Text);
