@@ -21,8 +21,7 @@ namespace dorsanor
             this.ReadBoat();
             try
             {
-              Type boatType = typeof (Boat);
-              XmlSerializer xmlSerializer = new XmlSerializer(boatType);
+              XmlSerializer xmlSerializer = new XmlSerializer(typeof (Boat));
               StreamWriter streamWriter = new StreamWriter(this.currentFile);
               xmlSerializer.Serialize(streamWriter, this.boat);
               streamWriter.Close();
@@ -42,8 +41,7 @@ namespace dorsanor
             this.ReadBoat();
             try
             {
-              Type boatType = typeof (Boat);
-              XmlSerializer xmlSerializer = new XmlSerializer(boatType);
+              XmlSerializer xmlSerializer = new XmlSerializer(typeof (Boat));
               this.saveBoatDialog.Filter = FieldWrapperBridge.CountWrapper(2730);
               this.saveBoatDialog.Title = FieldWrapperBridge.CountWrapper(2766);
               if (this.saveBoatDialog.ShowDialog() == DialogResult.OK)

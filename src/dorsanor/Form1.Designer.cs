@@ -26,7 +26,7 @@ namespace dorsanor
             EnablePropellerBoxes(this, EventArgs.Empty);
         }
 
-        ///<summary>  METHOD: Plots the chosen quantity of the methods checked on the chart page against speed </summary>
+        ///<summary> Plots the chosen quantity of the methods checked on the chart page against speed </summary>
         private void PlotChart()
         {
             chart.Series.Clear();

@@ -20,7 +20,7 @@ namespace dorsanor
             PlotChart();
         }
 
-        ///<summary>  METHOD: Enables the input boxes needed by the checked calculation methods </summary>
+        ///<summary> Enables the input boxes needed by the checked calculation methods </summary>
         private void EnableMethodInputs(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(72)) return;
@@ -117,13 +117,13 @@ namespace dorsanor
             }
         }
 
-        ///<summary>  METHOD: Quits the application </summary>
+        ///<summary> Quits the application </summary>
         private void ExitProgram(object sender, EventArgs e)
         {
             Application.Exit();
         }
 
-        ///<summary>  METHOD: Offers to save the current boat data, then starts a new, empty scenario </summary>
+        ///<summary> Offers to save the current boat data, then starts a new, empty scenario </summary>
         private void NewBoat(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(76))
@@ -195,7 +195,7 @@ namespace dorsanor
             }
         }
 
-        ///<summary>  METHOD: Clears all boat data input boxes </summary>
+        ///<summary> Clears all boat data input boxes </summary>
         private void ClearBoxes()
         {
             if (FieldWrapperBridge.QueryWrapper(80)) return;
@@ -243,7 +243,7 @@ namespace dorsanor
             driveLossTextBox.Text = "";
         }
 
-        ///<summary>  METHOD: Saves the boat data to the current file, or asks for a file name when there is none </summary>
+        ///<summary> Saves the boat data to the current file, or asks for a file name when there is none </summary>
         private void SaveBoat(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(84))
@@ -308,7 +308,7 @@ namespace dorsanor
             }
         }
 
-        ///<summary>  METHOD: Saves the boat data under a new file name </summary>
+        ///<summary> Saves the boat data under a new file name </summary>
         private void SaveBoatAs(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(88))
@@ -351,7 +351,7 @@ namespace dorsanor
             }
         }
 
-        ///<summary>  METHOD: Offers to save the current boat data, then opens an existing boat data file </summary>
+        ///<summary> Offers to save the current boat data, then opens an existing boat data file </summary>
         private void OpenBoat(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(92)) return;
@@ -453,7 +453,7 @@ namespace dorsanor
             }
         }
 
-        ///<summary>  METHOD: Fills the input boxes from the loaded boat data </summary>
+        ///<summary> Fills the input boxes from the loaded boat data </summary>
         private void FillBoxes()
         {
             if (FieldWrapperBridge.QueryWrapper(96)) return;
@@ -498,14 +498,14 @@ namespace dorsanor
             driveLossTextBox.Text = boat.drive_loss.ToString();
         }
 
-        ///<summary>  METHOD: Shows the information window </summary>
+        ///<summary> Shows the information window </summary>
         private void ShowInfo(object sender, EventArgs e)
         {
             InfoWindow infoForm = new InfoWindow();
             infoForm.Show();
         }
 
-        ///<summary>  METHOD: Appends the results of the selected calculation method to a delimited text file </summary>
+        ///<summary> Appends the results of the selected calculation method to a delimited text file </summary>
         private void ExportResults(object sender, EventArgs e)
         {
             if (FieldWrapperBridge.QueryWrapper(100)) return;
@@ -516,7 +516,7 @@ namespace dorsanor
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string fileName = saveFileDialog1.FileName.ToString();
+                string fileName = saveFileDialog1.FileName;
                 string separator = FieldWrapperBridge.CountWrapper(3088);
                 StringBuilder stringBuilder = new StringBuilder();
 
@@ -575,7 +575,7 @@ namespace dorsanor
             }
         }
 
-        ///<summary>  METHOD: Writes one delimited line per result row that is set </summary>
+        ///<summary> Writes one delimited line per result row that is set </summary>
         private static void AppendResultRows(StringBuilder stringBuilder, string separator, ResultRow[] rows)
         {
             foreach (ResultRow row in rows)
@@ -605,7 +605,7 @@ namespace dorsanor
             }
         }
 
-        ///<summary>  METHOD: Saves an image of the chart as a PNG file </summary>
+        ///<summary> Saves an image of the chart as a PNG file </summary>
         private void SaveChartImage(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog();
@@ -614,7 +614,7 @@ namespace dorsanor
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                chart.SaveImage(dialog.FileName.ToString(), ChartImageFormat.Png);
+                chart.SaveImage(dialog.FileName, ChartImageFormat.Png);
             }
         }
     }

@@ -184,7 +184,7 @@ namespace dorsanor
 
             double sum = 0.0;
 
-            for (int i = 0; i < 39; i++)
+            for (int i = 0; i < ktCoefficients.Length; i++)
             {
                 sum += ktCoefficients[i] * Math.Pow(j, ktAdvanceExponents[i]) * Math.Pow(pd, ktPitchExponents[i]) * Math.Pow(areaRatio, ktAreaExponents[i]) * Math.Pow(blades, ktBladeExponents[i]);
             }
@@ -203,7 +203,7 @@ namespace dorsanor
 
             double sum = 0.0;
 
-            for (int i = 0; i < 47; i++)
+            for (int i = 0; i < kqCoefficients.Length; i++)
             {
                 sum += kqCoefficients[i] * Math.Pow(j, kqAdvanceExponents[i]) * Math.Pow(pd, kqPitchExponents[i]) * Math.Pow(areaRatio, kqAreaExponents[i]) * Math.Pow(blades, kqBladeExponents[i]);
             }
@@ -219,9 +219,7 @@ namespace dorsanor
             double velocity = speed * 1.689; // speed convertion from [knots]
             double revs = rpm / (gear_ratio * 60);
             double advanceSpeed = velocity * boat.wake_fraction;
-            double advance = advanceSpeed / (revs * diameter);
-
-            return advance;
+            return advanceSpeed / (revs * diameter);
         }
 
         public double thrust(Boat boat, double gear_ratio, double rpm, double speed, double diameter, double pitch, double dar)
@@ -292,16 +290,13 @@ namespace dorsanor
 
             double propRpm = rpm / gear_ratio; //rpm at propeller
 
-            double advance = propRpm * pitch / 60;
-
-            return advance;
+            return propRpm * pitch / 60;
         }
 
         public double slip(double gear_ratio, double rpm, double speed, double pitch)
         {
             double advance = prop_advance(rpm, gear_ratio, pitch);
-            double slipRatio = 1 - speed * 1.689 / advance;
-            return slipRatio;
+            return 1 - speed * 1.689 / advance;
         }
 
         public double cavitation_check(double speed, Boat boat, double diameter, double pitch, double dar, double rpm, double gear_ratio)
@@ -333,9 +328,7 @@ namespace dorsanor
 
             double thrustLoading = thrustForce / (0.5 * density * Math.Pow(advanceSpeed, 2) * bladeArea);
             double cavitationNumber = netPressure / (0.5 * density * Math.Pow(advanceSpeed, 2));
-            double loadingRatio = thrustLoading / (0.494 * Math.Pow(cavitationNumber, 0.88));
-
-            return loadingRatio;
+            return thrustLoading / (0.494 * Math.Pow(cavitationNumber, 0.88));
         }
     }
 }

@@ -75,11 +75,9 @@ namespace dorsanor
             if (volumeFroude < 1.0) comments = FieldWrapperBridge.CountWrapper(14676); else speedOk = true;
             if (beamFroude < 0.6 || beamFroude > 13.0) comments += FieldWrapperBridge.CountWrapper(14716); else beamFroudeOk = true;
             
-            double lambda = res.lambda_ratio;
-            if (lambda >= 4) comments += FieldWrapperBridge.CountWrapper(14804); else lambdaOk = true;
+            if (res.lambda_ratio >= 4) comments += FieldWrapperBridge.CountWrapper(14804); else lambdaOk = true;
             
-            double trimAngle = res.trim;
-            if (trimAngle < 2 || trimAngle > 15) comments += FieldWrapperBridge.CountWrapper(14914); else trimOk = true;
+            if (res.trim < 2 || res.trim > 15) comments += FieldWrapperBridge.CountWrapper(14914); else trimOk = true;
             
             if (beamFroudeOk && lambdaOk && trimOk && speedOk)
             {
@@ -188,10 +186,9 @@ namespace dorsanor
             double effectivePower = totalResistance * speed / 550.0;
             double shaftPower = effectivePower / (_propulsiveEfficiency / 100.0);
 
-            resResult result = new resResult(
+            return new resResult(
                 frictionResistance, bareHullResistance, rudderResistance, strutResistance, shaftResistance, trimTabResistance, tabLift, appendageResistance, airDrag, marginResistance, totalResistance, trim, lcp, criticalTrim, lambda, wetKeelLength, draughtAtKeel, effectivePower, shaftPower, warning
             );
-            return result;
         }
 
         private double SolveZeroDeadriseLift(double liftCoefficient)
@@ -237,8 +234,7 @@ namespace dorsanor
         private double AirDrag(double speed)
         {
             double airDensity = 0.0023769; // standard air density
-            double drag = 0.5 * airDensity * Math.Pow(speed, 2.0) * _frontalArea * _airDragCoefficient;
-            return drag;
+            return 0.5 * airDensity * Math.Pow(speed, 2.0) * _frontalArea * _airDragCoefficient;
         }
 
         private double StrutResistance(double speed)
@@ -345,8 +341,7 @@ namespace dorsanor
                 double moment = lift * (0.6 * _beam + chord * (1.0 - spanRatio));
                 double hingeMoment = 0.139 * (lift / _trimTab.num) * chord;
                 double totalResistance = frictionResistance + inducedDrag;
-                double[] forces = new double[] { totalResistance, frictionResistance, inducedDrag, lift, moment, hingeMoment };
-                return forces;
+                return new double[] { totalResistance, frictionResistance, inducedDrag, lift, moment, hingeMoment };
             }
             return new double[6];
         }

@@ -147,7 +147,7 @@ namespace dorsanor
 
                 double[] resistanceRatios = new double[11];
 
-                for (int i = 0; i < 14; i++)
+                for (int i = 0; i < terms.Length; i++)
                 {
                     resistanceRatios[0] = resistanceRatios[0] + terms[i] * coef10[i];
                     resistanceRatios[1] = resistanceRatios[1] + terms[i] * coef11[i];
@@ -184,23 +184,20 @@ namespace dorsanor
                 double shaftHp = effectiveHp / (propulsiveEfficiency / 100);
                 resResult result = new resResult(double.NaN, hullResistance, rudderDrag, strutDrag, shaftDrag, trimtabDrag, double.NaN, appendageDrag, airDrag, margin, totalResistance, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, effectiveHp, shaftHp, warnings);
 
-                ResultRow output = new ResultRow(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
-                return output;
+                return new ResultRow(result, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
             }
 
             // leave if boundaries not respected
 
             resResult failed = new resResult(double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, double.NaN, warnings);
-            ResultRow failedOutput = new ResultRow(failed, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
-            return failedOutput;
+            return new ResultRow(failed, boat.units, speed, lengthFroude, volumeFroude, double.NaN, boat.drive_loss);
         }
 
         // air drag
         private double AirDrag(double speed)
         {
             double airDensity = 0.0023769;  // air density at sea level in slugs per cubic ft
-            double drag = 0.5 * airDensity * Math.Pow(speed, 2) * windageArea * airDragCoefficient;
-            return drag;
+            return 0.5 * airDensity * Math.Pow(speed, 2) * windageArea * airDragCoefficient;
         }
 
         // other appendages (struts)

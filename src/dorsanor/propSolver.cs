@@ -39,11 +39,10 @@ namespace dorsanor
             this.pitch = pitch;
             this.dar = dar;
             this.gratio = gratio;
-            Func<double, double> fnObj = SpeedResidual;
 
             try
             {
-                speed = MathNet.Numerics.RootFinding.Brent.FindRoot(fnObj, 10.0, 100.0, 1E-3, 1000000);
+                speed = MathNet.Numerics.RootFinding.Brent.FindRoot(SpeedResidual, 10.0, 100.0, 1E-3, 1000000);
             }
             catch (Exception ex)
             {
@@ -65,8 +64,7 @@ namespace dorsanor
                 resistance = estimate.Calculate(speed).total_res / boat.engine.num_of_engines;
             }
 
-            double residual = thrust - resistance;
-            return residual;
+            return thrust - resistance;
         }
 
         public void solve(double diameter, double pitch, double gratio)
