@@ -182,7 +182,7 @@ namespace dorsanor
             Row(groupBox14, 3, "marginPercent", marginTextBox = new TextBox());
             Row(groupBox14, 4, "correlationAllowance", correlationAllowanceTextBox = new TextBox());
             Row(groupBox14, 5, "correctionFactor", correctionFactorTextBox = new TextBox());
-            Row(groupBox14, 6, "filterValue", crouchConstantTextBox = new TextBox());
+            Row(groupBox14, 6, "crouchConstant", crouchConstantTextBox = new TextBox());
             groupBox15 = Group(tabPage9, "Methods", 310, 8, 8);
             methodsCheckedListBox = Add(groupBox15, MethodList(), 8, 20, 270, 150);
             methodsCheckedListBox.SelectedIndexChanged += EnableMethodInputs;

@@ -501,8 +501,7 @@ namespace dorsanor
         ///<summary> Shows the information window </summary>
         private void ShowInfo(object sender, EventArgs e)
         {
-            InfoWindow infoForm = new InfoWindow();
-            infoForm.Show();
+            new InfoWindow().Show();
         }
 
         ///<summary> Appends the results of the selected calculation method to a delimited text file </summary>
